@@ -134,7 +134,7 @@ namespace Infragistics.Controls.Gauges
 
         /// <summary>
         /// Builds a rounded arc sector: a corner arc, then the outer arc, then the closing corner,
-        /// then a line and an inner arc back toward the start. The sweep runs counterclockwise from
+        /// then a line and an inner arc back toward the start. The sweep runs clockwise from
         /// StartAngle - Oversweep to EndAngle + Oversweep. Whenever the inner construction cannot
         /// be resolved, a plain outer arc closed by a straight line is drawn instead.
         /// </summary>
@@ -195,7 +195,7 @@ namespace Infragistics.Controls.Gauges
                     startInnerOuterCornerX + centerX,
                     startOuterOuterCornerY + centerY),
                 IsLargeArc = angleCornerRadius * 2 > Math.PI,
-                SweepDirection = Portable.Graphics.Media.SweepDirection.Counterclockwise,
+                SweepDirection = Portable.Graphics.Media.SweepDirection.Clockwise,
                 Size = new Size(cornerRadius, cornerRadius)
             };
             ArcSegment outerArcSeg = new ArcSegment()
@@ -204,7 +204,7 @@ namespace Infragistics.Controls.Gauges
                     endOuterOuterCornerX + centerX,
                     endOuterOuterCornerY + centerY),
                 IsLargeArc = angleEnd - angleCornerRadius - (angleStart + angleCornerRadius) > Math.PI,
-                SweepDirection = Portable.Graphics.Media.SweepDirection.Counterclockwise,
+                SweepDirection = Portable.Graphics.Media.SweepDirection.Clockwise,
                 Size = new Size(outerRadius, outerRadius)
             };
             ArcSegment innerArcSeg = new ArcSegment()
@@ -213,7 +213,7 @@ namespace Infragistics.Controls.Gauges
                     endCosBeforeOversweep * outerMinOuterCorner + centerX,
                     endSinBeforeOversweep * outerMinOuterCorner + centerY),
                 IsLargeArc = angleCornerRadius * 2 > Math.PI,
-                SweepDirection = Portable.Graphics.Media.SweepDirection.Counterclockwise,
+                SweepDirection = Portable.Graphics.Media.SweepDirection.Clockwise,
                 Size = new Size(cornerRadius, cornerRadius)
             };
             Point startInnerInnerCorner = new Point(
@@ -383,7 +383,7 @@ namespace Infragistics.Controls.Gauges
             double endAngle = GeometryUtil.GetAngleTo(new Point(centerX, centerY), exitOuterInnerIntersection2);
 
             // The sweep is normalized to be non-negative so that the large-arc test below measures
-            // the counterclockwise span from the end-side crossing to the start-side crossing.
+            // the clockwise span from the end-side crossing to the start-side crossing.
             while (endAngle < startAngle)
                 endAngle += Math.PI * 2;
 
@@ -391,7 +391,7 @@ namespace Infragistics.Controls.Gauges
             {
                 Point = exitOuterInnerIntersection2,
                 IsLargeArc = endAngle - startAngle > Math.PI,
-                SweepDirection = Portable.Graphics.Media.SweepDirection.Counterclockwise,
+                SweepDirection = Portable.Graphics.Media.SweepDirection.Clockwise,
                 Size = new Size(innerRadius, innerRadius)
             };
 

@@ -285,22 +285,22 @@ namespace Infragistics.Controls.Gauges
         }
 
         /// <summary>
-        /// This writes into previous and returns it, so the previous frame's label object is
-        /// changed. The Title, Subtitle and HighlightLabel of this frame then point to that same
-        /// object. Text switches to next at once instead of blending.
+        /// Returns a new label, so neither frame's label object is changed. Text switches to next
+        /// at once instead of blending.
         /// </summary>
         public RadialGaugeScaleFrameLabel InterpolateLabel(double p, RadialGaugeScaleFrameLabel previous, RadialGaugeScaleFrameLabel next)
         {
-            previous.Brush = InterpolateBrush(p, previous.Brush, next.Brush);
-            previous.Extent = InterpolateValue(p, previous.Extent, next.Extent);
-            previous.Angle = InterpolateValue(p, previous.Angle, next.Angle);
-            previous.XOffset = InterpolateValue(p, previous.XOffset, next.XOffset);
-            previous.YOffset = InterpolateValue(p, previous.YOffset, next.YOffset);
-            previous.Width = InterpolateValue(p, previous.Width, next.Width);
-            previous.Height = InterpolateValue(p, previous.Height, next.Height);
-            previous.Text = next.Text;
-            previous.Font = InterpolateFont(p, previous.Font, next.Font);
-            return previous;
+            RadialGaugeScaleFrameLabel dest = new RadialGaugeScaleFrameLabel();
+            dest.Brush = InterpolateBrush(p, previous.Brush, next.Brush);
+            dest.Extent = InterpolateValue(p, previous.Extent, next.Extent);
+            dest.Angle = InterpolateValue(p, previous.Angle, next.Angle);
+            dest.XOffset = InterpolateValue(p, previous.XOffset, next.XOffset);
+            dest.YOffset = InterpolateValue(p, previous.YOffset, next.YOffset);
+            dest.Width = InterpolateValue(p, previous.Width, next.Width);
+            dest.Height = InterpolateValue(p, previous.Height, next.Height);
+            dest.Text = next.Text;
+            dest.Font = InterpolateFont(p, previous.Font, next.Font);
+            return dest;
         }
     }
 

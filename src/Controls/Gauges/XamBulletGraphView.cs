@@ -510,6 +510,19 @@ namespace Infragistics.Controls.Gauges
 		/// </summary>
 		internal void OnContainerProvided(object container)
 		{
+			// Destroy provides a null container: the view lets go of the one it holds.
+			if (container == null)
+			{
+				if (_container != null)
+				{
+					_container.SizeChanged -= HandleSizeChanged;
+					_container.Invalidated -= HandleInvalidated;
+				}
+				_container = null;
+				_context = null;
+				return;
+			}
+
 			ComponentContainer c = (ComponentContainer)container;
 			c.PixelScalingRatio = this.BulletGraph.ActualPixelScalingRatio;
 
@@ -583,7 +596,7 @@ namespace Infragistics.Controls.Gauges
 				_container.Invalidate();
 		}
 
-		List<tbShapes.Path> _rangesInOrder = null;
+		List<tbShapes.Path> _rangesInOrder = new List<tbShapes.Path>();
 
         public void SetRangeRenderOrder(List<tbShapes.Path>ranges)
         {

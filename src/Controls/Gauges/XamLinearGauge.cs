@@ -3361,9 +3361,10 @@ namespace Infragistics.Controls.Gauges
             var needle = isHighlightNeedle ? this.View.GetHighlightNeedlePath() : this.View.GetNeedlePath();
 
             // data source doesn't return a value, there's nothing to show
-            double value = this.Value;
+            // The highlight needle is checked at HighlightValue, except while it slides back onto
+            // the main needle.
+            double value = isHighlightNeedle && this._highlightNeedleState != HighlightState.FinalFlooring ? this.HighlightValue : this.Value;
 
-            // This range check reads Value for both the main and the highlight needle.
             if (double.IsNaN(value) || value < this.ActualMinimumValue || value > this.ActualMaximumValue)
             {
                 needle.Data = null;

@@ -75,7 +75,7 @@ namespace Infragistics.Controls.Gauges
 		private RenderingContext _context;
 		
 		
-		private List<Path> _rangesInOrder;
+		private List<Path> _rangesInOrder = new List<Path>();
 
 		private const double TEXT_MARGIN = 0.0;
 
@@ -210,8 +210,8 @@ namespace Infragistics.Controls.Gauges
 			_rangeOutlines = GetDefaultRangeOutlines();
 
 			
-			LinearGauge.RangeBrushes = _rangeBrushes;
-			LinearGauge.RangeOutlines = _rangeOutlines;
+			LinearGauge.RangeBrushes = _userRangeBrushes ?? _rangeBrushes;
+			LinearGauge.RangeOutlines = _userRangeOutlines ?? _rangeOutlines;
 
 			_ignoreBrushChanged = false;
 		}
@@ -490,6 +490,22 @@ namespace Infragistics.Controls.Gauges
 		internal void OnContainerProvided( object container )
 		{
 			Portable.ComponentContainer newContainer = (Portable.ComponentContainer)container;
+			if (newContainer == null)
+			{
+				// Destroy: let go of the container and stop the contacts.
+				if (_container != null)
+				{
+					_container.SizeChanged -= HandleSizeChanged;
+					_container.Invalidated -= HandleInvalidated;
+				}
+				_container = null;
+				if (this.EventProxy != null)
+				{
+					this.EventProxy.ShouldInteract = null;
+					this.EventProxy.Destroy();
+				}
+				return;
+			}
 			newContainer.PixelScalingRatio = LinearGauge.ActualPixelScalingRatio;
 			_container = newContainer;
 			_context = _container.GetRenderingContext( false );
@@ -510,7 +526,7 @@ namespace Infragistics.Controls.Gauges
 			this.EventProxy.OnContactMoved += new Portable.Controls.ContactHandler(EventProxy_OnContactMoved);
 			this.EventProxy.OnContactCompleted += new Portable.Controls.ContactHandler(EventProxy_OnContactCompleted);
 			this.EventProxy.ShouldInteract = (p) => {
-					return this.LinearGauge.IsNeedleDraggingEnabled 
+					return (this.LinearGauge.IsNeedleDraggingEnabled || this.LinearGauge.IsHighlightNeedleDraggingEnabled)
 						&& (this.LinearGauge.IsDragging 
 						|| this.LinearGauge.NeedleContainsPoint(p) 
 						|| this.LinearGauge.HighlightNeedleContainsPoint(p));

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Collections.Specialized;
 using Infragistics.Portable.Runtime;
+using BindingFormatter = Infragistics.Portable.BindingFormatter;
 
 namespace Infragistics.Controls.Gauges
 {
@@ -158,14 +159,14 @@ namespace Infragistics.Controls.Gauges
                     if (this.HighlightValueChanged != null)
                         this.HighlightValueChanged(this, new Portable.DoubleValueChangedEventArgs((double)oldValue, (double)newValue));
 
-                    // Only a change in whether the highlight is shown (Always before vs after)
+                    // Only a change in whether the highlight is shown (Needle before vs after)
                     // starts a show or hide. If the mode stays the same, the current highlight
                     // state is left as it is.
-                    bool wasShowingHighlightValue = this.ActualHighlightValueDisplayMode == Portable.HighlightedValueDisplayMode.Always;
+                    bool wasShowingHighlightValue = this.ActualHighlightValueDisplayMode == Portable.HighlightedValueDisplayMode.Needle;
 
                     this.UpdateActualHighlightValueDisplayMode();
 
-                    bool isShowingHighlightValue = this.ActualHighlightValueDisplayMode == Portable.HighlightedValueDisplayMode.Always;
+                    bool isShowingHighlightValue = this.ActualHighlightValueDisplayMode == Portable.HighlightedValueDisplayMode.Needle;
 
                     this.IsDirty = true;
 
@@ -181,11 +182,11 @@ namespace Infragistics.Controls.Gauges
 
                     // Same show/hide rule as for HighlightValue, applied when the display mode
                     // itself changes.
-                    bool wasShowingHighlightValue2 = this.ActualHighlightValueDisplayMode == Portable.HighlightedValueDisplayMode.Always;
+                    bool wasShowingHighlightValue2 = this.ActualHighlightValueDisplayMode == Portable.HighlightedValueDisplayMode.Needle;
 
                     this.UpdateActualHighlightValueDisplayMode();
 
-                    bool isShowingHighlightValue2 = this.ActualHighlightValueDisplayMode == Portable.HighlightedValueDisplayMode.Always;
+                    bool isShowingHighlightValue2 = this.ActualHighlightValueDisplayMode == Portable.HighlightedValueDisplayMode.Needle;
 
                     this.IsDirty = true;
 
@@ -284,6 +285,9 @@ namespace Infragistics.Controls.Gauges
 
                 #region Label properties
 
+                case TitleTextPropertyName:
+                case SubtitleTextPropertyName:
+                case HighlightLabelTextPropertyName:
                 case TitleAnglePropertyName:
                 case SubtitleAnglePropertyName:
                 case HighlightLabelAnglePropertyName:

@@ -63,10 +63,10 @@ namespace Infragistics.Controls.Gauges
             bool useOvershweepCap = true;
 
             // The oversweep is capped with straight cuts unless the oversweep shape is circular,
-            // or is left at default on a circular backing. In those cases the band is just
+            // or is left at Auto on a circular backing. In those cases the band is just
             // lengthened along the arc.
             if (this.ScaleOversweepShape == RadialGaugeScaleOversweepShape.Circular
-                || (this.ScaleOversweepShape == RadialGaugeScaleOversweepShape.Default && this.BackingShape == RadialGaugeBackingShape.Circular))
+                || (this.ScaleOversweepShape == RadialGaugeScaleOversweepShape.Auto && this.BackingShape == RadialGaugeBackingShape.Circular))
             {
                 useOvershweepCap = false;
             }

@@ -16,10 +16,8 @@ using Infragistics.Portable.Framework.Annotations;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Translation;
-using GaugeAnimation = Infragistics.Controls.Gauges.GaugeElement.GaugeAnimation;
-using GaugeAnimationChangeType = Infragistics.Controls.Gauges.GaugeElement.GaugeAnimationChangeType;
-using DefaultValueInfo = Infragistics.Portable.DefaultValueInfo;
 using FontInfo = Infragistics.Portable.FontInfo;
+using BindingFormatter = Infragistics.Portable.BindingFormatter;
 using ColorInfo = Infragistics.Portable.Graphics.ColorInfo;
 namespace Infragistics.Controls.Gauges
 {

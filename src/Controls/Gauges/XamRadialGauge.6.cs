@@ -98,7 +98,7 @@ namespace Infragistics.Controls.Gauges
         /// <summary>
         /// Identifies the HighlightValueOpacity dependency property.
         /// </summary>
-        public static readonly DependencyProperty HighlightValueOpacityProperty = DependencyProperty.Register("HighlighValueOpacity", typeof(double), typeof(XamRadialGauge), new PropertyMetadata(.5, (o, e) => ((XamRadialGauge)o).OnPropertyChanged("HighlighValueOpacity", e.OldValue, e.NewValue)));
+        public static readonly DependencyProperty HighlightValueOpacityProperty = DependencyProperty.Register("HighlightValueOpacity", typeof(double), typeof(XamRadialGauge), new PropertyMetadata(.5, (o, e) => ((XamRadialGauge)o).OnPropertyChanged("HighlightValueOpacity", e.OldValue, e.NewValue)));
         #endregion //HighlightValueOpacity
 
         #region HighlightValueDisplayMode
@@ -186,7 +186,7 @@ namespace Infragistics.Controls.Gauges
         /// <summary>
         /// Identifies the NeedleStartWidth dependency property.
         /// </summary>
-        public static readonly DependencyProperty NeedleStartWidthRatioProperty = DependencyProperty.Register("NeedleStartWidth", typeof(double), typeof(XamRadialGauge), new PropertyMetadata(double.NaN, (o, e) => ((XamRadialGauge)o).OnPropertyChanged("NeedleStartWidth", e.OldValue, e.NewValue)));
+        public static readonly DependencyProperty NeedleStartWidthRatioProperty = DependencyProperty.Register("NeedleStartWidthRatio", typeof(double), typeof(XamRadialGauge), new PropertyMetadata(double.NaN, (o, e) => ((XamRadialGauge)o).OnPropertyChanged("NeedleStartWidthRatio", e.OldValue, e.NewValue)));
         #endregion //NeedleStartWidthRatio
 
         #region NeedleEndWidthRatio

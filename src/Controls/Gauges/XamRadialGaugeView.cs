@@ -346,7 +346,8 @@ namespace Infragistics.Controls.Gauges
         }
 
         /// <summary>
-        /// Resets the range fills and outlines to fresh default collections. The guard flag keeps
+        /// Resets the range fills and outlines to fresh default collections, except those the user
+        /// has set. The guard flag keeps
         /// the two gauge assignments from being stored in _userRangeBrushes or _userRangeOutlines.
         /// </summary>
         private void GetDefaultColors()
@@ -355,8 +356,8 @@ namespace Infragistics.Controls.Gauges
 
             _rangeBrushes = GetDefaultRangeBrushes();
             _rangeOutlines = GetDefaultRangeOutlines();
-            Gauge.RangeBrushes = _rangeBrushes;
-            Gauge.RangeOutlines = _rangeOutlines;
+            Gauge.RangeBrushes = _userRangeBrushes ?? _rangeBrushes;
+            Gauge.RangeOutlines = _userRangeOutlines ?? _rangeOutlines;
 
             _ignoreBrushChanged = false;
         }
@@ -615,6 +616,22 @@ namespace Infragistics.Controls.Gauges
         /// </summary>
         internal void OnContainerProvided(object container)
         {
+            if (_container != null)
+            {
+                _container.SizeChanged -= HandleSizeChanged;
+                _container.Invalidated -= HandleInvalidated;
+            }
+            if (container == null)
+            {
+                if (EventProxy != null)
+                {
+                    EventProxy.Destroy();
+                    EventProxy = null;
+                }
+                _container = null;
+                _context = null;
+                return;
+            }
             var element = (Portable.ComponentContainer)container;
 
             element.PixelScalingRatio = Gauge.ActualPixelScalingRatio;

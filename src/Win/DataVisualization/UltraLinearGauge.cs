@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Drawing.Design;
+using HighlightedValueDisplayMode = Infragistics.Portable.HighlightedValueDisplayMode;
 #endregion // Using directives
 
 namespace Infragistics.Win.DataVisualization
@@ -57,7 +58,7 @@ namespace Infragistics.Win.DataVisualization
 		private AlignLinearGraphLabelHandler _alignLabel;
 		private FormatLinearGraphLabelHandler _formatLabel;
 			
-		private const double	DEFAULT_FONT_SIZE		= 11;
+		private const double	DEFAULT_FONT_SIZE		= 12;
         private const string	DEFAULT_FONT_FAMILY		= "Verdana";
         private const FontStyle DEFAULT_FONT_STYLE      = FontStyle.Regular;
         /// <summary>
@@ -66,7 +67,7 @@ namespace Infragistics.Win.DataVisualization
         /// OnCreateImplementation assigns it so the FontFamily, FontSize and FontStyle getters have
         /// a font to read.
         /// </summary>
-        private const string    DEFAULT_FONT            = "FontFamily;" + DEFAULT_FONT_FAMILY + ";FontSize;11";
+        private const string    DEFAULT_FONT            = "FontFamily;" + DEFAULT_FONT_FAMILY + ";FontSize;12";
         #endregion //Constants
 		
 		#region Module-Level Data Member Declarations & Properties

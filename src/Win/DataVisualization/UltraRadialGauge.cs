@@ -13,6 +13,7 @@ using Infragistics.Portable.Interop;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
+using Point = System.Drawing.Point;
 
 namespace Infragistics.Win.DataVisualization
 {
@@ -36,13 +37,13 @@ namespace Infragistics.Win.DataVisualization
     {
         #region Constants
 
-        private const double DEFAULT_FONT_SIZE = 11;
+        private const double DEFAULT_FONT_SIZE = 12;
         private const string DEFAULT_FONT_FAMILY = "Verdana";
         private const FontStyle DEFAULT_FONT_STYLE = FontStyle.Regular;
 
         // Union of the default font family, size and style
         private const string DEFAULT_FONT = "FontFamily" + ";" + DEFAULT_FONT_FAMILY + ";" +
-                                            "FontSize" + ";" + "11";
+                                            "FontSize" + ";" + "12";
         #endregion //Constants
 
         #region Members
@@ -3742,7 +3743,7 @@ namespace Infragistics.Win.DataVisualization
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void ResetTitleExtent()
         {
-            this.TitleExtent = 0.35;
+            this.TitleExtent = 0.38;
         }
         #endregion //ResetTitleExtent
         #region ShouldSerializeTitleExtent
@@ -3752,7 +3753,7 @@ namespace Infragistics.Win.DataVisualization
         protected bool ShouldSerializeTitleExtent()
         {
             // Must match the literal in ResetTitleExtent.
-            return !this.TitleExtent.Equals(0.35);
+            return !this.TitleExtent.Equals(0.38);
         }
         #endregion //ShouldSerializeTitleExtent
         #endregion //TitleExtent
