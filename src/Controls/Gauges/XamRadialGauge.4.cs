@@ -106,9 +106,9 @@ namespace Infragistics.Controls.Gauges
                 }
 
                 labels.Add(new Tuple<double, double>(i, MathUtil.Degrees(s.Scale(i))));
-                // A zero interval would never advance the loop, so exactly one label is emitted at
+                // A zero or negative interval would never end the loop, so exactly one label is emitted at
                 // the minimum value and the loop stops.
-                if (labelInterval == 0)
+                if (labelInterval <= 0)
                 {
                     break;
                 }
@@ -136,9 +136,9 @@ namespace Infragistics.Controls.Gauges
                     miniTickAngles.Add(s.Scale(subAmount + i));
                 }
 
-                // As with labels, a zero interval yields one major tick and stops, so the loop
+                // As with labels, a zero or negative interval yields one major tick and stops, so the loop
                 // cannot run forever.
-                if (interval == 0)
+                if (interval <= 0)
                 {
                     break;
                 }
@@ -187,7 +187,7 @@ namespace Infragistics.Controls.Gauges
                 frame.ScaleFrame.LabelXOffsets[i] = align.OffsetX;
                 frame.ScaleFrame.LabelYOffsets[i] = align.OffsetY;
                 frame.ScaleFrame.Labels[i] = align.Label;
-                frame.ScaleFrame.LabelFonts[i] = fontInfo.UpdateSize(align.FontSize);
+                frame.ScaleFrame.LabelFonts[i] = fontInfo.CopyFontInfo().UpdateSize(align.FontSize);
                 frame.ScaleFrame.LabelBrushes[i] = align.Brush;
             }
 
@@ -379,7 +379,6 @@ namespace Infragistics.Controls.Gauges
         private void PrepareBacking()
         {
             RadialGaugeFrame frame = this.NextFrame;
-            frame.RadiusMultiplier = this.RadiusMultiplier;
             BackingFrame backingFrame = frame.BackingFrame;
             Brush backgroundBrush = this.BackingBrush;
             Brush outline = this.BackingOutline;
@@ -534,7 +533,7 @@ namespace Infragistics.Controls.Gauges
                     case SweepDirection.Clockwise:
                         if (value < this.ActualMinimumValue)
                         {
-                            value = value < middle * 0.5 ? this.ActualMaximumValue : this.ActualMinimumValue;
+                            value = value < (middle + this.ActualMinimumValue) * 0.5 ? this.ActualMaximumValue : this.ActualMinimumValue;
                         }
                         break;
                 }
