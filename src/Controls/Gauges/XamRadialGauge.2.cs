@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Collections.Specialized;
 using Infragistics.Portable.Runtime;
-using BindingFormatter = Infragistics.Portable.BindingFormatter;
 
 namespace Infragistics.Controls.Gauges
 {

@@ -17,7 +17,6 @@ using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Translation;
 using FontInfo = Infragistics.Portable.FontInfo;
-using BindingFormatter = Infragistics.Portable.BindingFormatter;
 using ColorInfo = Infragistics.Portable.Graphics.ColorInfo;
 namespace Infragistics.Controls.Gauges
 {

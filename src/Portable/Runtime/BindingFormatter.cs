@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Text.RegularExpressions;
 
-namespace Infragistics.Portable
+namespace Infragistics.Portable.Runtime
 {
     /// <summary>
     /// Turns a label value into text with a composite format string: "{0}" (with an optional
