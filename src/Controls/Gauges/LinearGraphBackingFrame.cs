@@ -20,8 +20,8 @@ namespace Infragistics.Controls.Gauges
 
         public void Interpolate(double p, LinearGraphBackingFrame previous, LinearGraphBackingFrame next)
         {
-            this.Brush = LinearGraphScaleFrame.InterpolateBrush(p, previous.Brush, next.Brush);
-            this.Outline = LinearGraphScaleFrame.InterpolateBrush(p, previous.Outline, next.Outline);
+            this.Brush = BrushUtil.GetInterpolation(previous.Brush, p, next.Brush);
+            this.Outline = BrushUtil.GetInterpolation(previous.Outline, p, next.Outline);
             this.StrokeThickness = LinearGraphScaleFrame.InterpolateValue(p, previous.StrokeThickness, next.StrokeThickness);
             this.InnerExtent = LinearGraphScaleFrame.InterpolateValue(p, previous.InnerExtent, next.InnerExtent);
             this.OuterExtent = LinearGraphScaleFrame.InterpolateValue(p, previous.OuterExtent, next.OuterExtent);

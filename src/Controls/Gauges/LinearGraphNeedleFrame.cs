@@ -73,8 +73,8 @@ namespace Infragistics.Controls.Gauges
             {
                 dest = new LinearGraphNeedleFrame();
             }
-            dest.NeedleBrush = LinearGraphScaleFrame.InterpolateBrush(p, previous.NeedleBrush, next.NeedleBrush);
-            dest.NeedleOutline = LinearGraphScaleFrame.InterpolateBrush(p, previous.NeedleOutline, next.NeedleOutline);
+            dest.NeedleBrush = BrushUtil.GetInterpolation(previous.NeedleBrush, p, next.NeedleBrush);
+            dest.NeedleOutline = BrushUtil.GetInterpolation(previous.NeedleOutline, p, next.NeedleOutline);
             dest.NeedleStrokeThickness = LinearGraphScaleFrame.InterpolateValue(p, previous.NeedleStrokeThickness, next.NeedleStrokeThickness);
             dest.NeedleAngle = LinearGraphScaleFrame.InterpolateValue(p, previous.NeedleAngle, next.NeedleAngle);
             dest.NeedleValue = LinearGraphScaleFrame.InterpolateValue(p, previous.NeedleValue, next.NeedleValue);

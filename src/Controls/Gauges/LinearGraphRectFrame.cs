@@ -26,8 +26,8 @@ namespace Infragistics.Controls.Gauges
         /// </summary>
         public static void Interpolate(LinearGraphRectFrame dest, double p, LinearGraphRectFrame previous, LinearGraphRectFrame next)
         {
-            dest.Brush = LinearGraphScaleFrame.InterpolateBrush(p, previous.Brush, next.Brush);
-            dest.Outline = LinearGraphScaleFrame.InterpolateBrush(p, previous.Outline, next.Outline);
+            dest.Brush = BrushUtil.GetInterpolation(previous.Brush, p, next.Brush);
+            dest.Outline = BrushUtil.GetInterpolation(previous.Outline, p, next.Outline);
             dest.StrokeThickness = LinearGraphScaleFrame.InterpolateValue(p, previous.StrokeThickness, next.StrokeThickness);
             dest.StartValue = LinearGraphScaleFrame.InterpolateValue(p, previous.StartValue, next.StartValue);
             dest.EndValue = LinearGraphScaleFrame.InterpolateValue(p, previous.EndValue, next.EndValue);

@@ -61,7 +61,7 @@ namespace Infragistics.Controls.Gauges
         public void Interpolate(double p, LinearGraphScaleFrame previous, LinearGraphScaleFrame next)
         {
             this.LabelExtent = InterpolateValue(p, previous.LabelExtent, next.LabelExtent);
-            this.FontBrush = InterpolateBrush(p, previous.FontBrush, next.FontBrush);
+            this.FontBrush = BrushUtil.GetInterpolation(previous.FontBrush, p, next.FontBrush);
             this.ScaleStartExtent = InterpolateValue(p, previous.ScaleStartExtent, next.ScaleStartExtent);
             this.ScaleEndExtent = InterpolateValue(p, previous.ScaleEndExtent, next.ScaleEndExtent);
             this.ScaleInnerExtent = InterpolateValue(p, previous.ScaleInnerExtent, next.ScaleInnerExtent);
@@ -70,11 +70,11 @@ namespace Infragistics.Controls.Gauges
             this.TickStartExtent = InterpolateValue(p, previous.TickStartExtent, next.TickStartExtent);
             this.TickEndExtent = InterpolateValue(p, previous.TickEndExtent, next.TickEndExtent);
             this.TickStrokeThickness = InterpolateValue(p, previous.TickStrokeThickness, next.TickStrokeThickness);
-            this.TickBrush = InterpolateBrush(p, previous.TickBrush, next.TickBrush);
+            this.TickBrush = BrushUtil.GetInterpolation(previous.TickBrush, p, next.TickBrush);
             this.MinorTickStartExtent = InterpolateValue(p, previous.MinorTickStartExtent, next.MinorTickStartExtent);
             this.MinorTickEndExtent = InterpolateValue(p, previous.MinorTickEndExtent, next.MinorTickEndExtent);
             this.MinorTickStrokeThickness = InterpolateValue(p, previous.MinorTickStrokeThickness, next.MinorTickStrokeThickness);
-            this.MinorTickBrush = InterpolateBrush(p, previous.MinorTickBrush, next.MinorTickBrush);
+            this.MinorTickBrush = BrushUtil.GetInterpolation(previous.MinorTickBrush, p, next.MinorTickBrush);
 
             this.Ticks = InterpolateArray(p, this.Ticks, previous.Ticks, next.Ticks);
             this.MinorTicks = InterpolateArray(p, this.MinorTicks, previous.MinorTicks, next.MinorTicks);
@@ -127,11 +127,6 @@ namespace Infragistics.Controls.Gauges
         internal static double InterpolateValue(double p, double previous, double next)
         {
             return previous + ((next - previous) * p);
-        }
-
-        internal static Brush InterpolateBrush(double p, Brush previous, Brush next)
-        {
-            return BrushUtil.GetInterpolation(previous, p, next);
         }
 
         /// <summary>
