@@ -88,18 +88,29 @@ namespace Gauges.Tests
             using (GaugeHost host = new GaugeHost())
             {
                 XamRadialGauge gauge = Host(host);
-                Assert.True(double.IsNaN(Export(host, gauge).HighlightNeedle.Angle));
+                gauge.HighlightLabelDisplaysValue = true;
+                gauge.HighlightLabelFormat = "[{0}]";
+                GaugeVisualData data = Export(host, gauge);
+                Assert.True(double.IsNaN(data.HighlightNeedle.Angle));
+                Assert.Null(data.HighlightLabels.Single().LabelValue);
 
                 gauge.HighlightValueOpacity = 0.2;
                 gauge.HighlightValue = 25;
-                GaugeVisualData data = Export(host, gauge);
+                data = Export(host, gauge);
                 Assert.Equal(202.5, data.HighlightNeedle.Angle, 6);
                 Assert.Equal("#33999999", data.HighlightNeedlePath.Appearance.Fill.Color);
+                Assert.Equal("[25]", data.HighlightLabels.Single().LabelValue);
 
                 gauge.HighlightValueDisplayMode = Infragistics.Portable.HighlightedValueDisplayMode.None;
                 data = Export(host, gauge);
                 Assert.True(double.IsNaN(data.HighlightNeedle.Angle));
                 Assert.False(data.HighlightNeedlePath.Appearance.IsVisible);
+                Assert.Null(data.HighlightLabels.Single().LabelValue);
+
+                gauge.HighlightValueDisplayMode = Infragistics.Portable.HighlightedValueDisplayMode.Auto;
+                Assert.Equal("[25]", Export(host, gauge).HighlightLabels.Single().LabelValue);
+                gauge.HighlightValue = double.NaN;
+                Assert.Null(Export(host, gauge).HighlightLabels.Single().LabelValue);
             }
         }
 
@@ -222,16 +233,35 @@ namespace Gauges.Tests
         }
 
         [Fact]
-        public void ScalesOpticallyAndByPixels()
+        public void ScalesLabelFontsOptically()
         {
             using (GaugeHost host = new GaugeHost())
             {
                 XamRadialGauge gauge = Host(host);
+                gauge.TitleText = "Speed";
                 gauge.OpticalScalingEnabled = true;
                 gauge.OpticalScalingSize = 600;
-                host.Snapshot().Dispose();
+                GaugeVisualData data = Export(host, gauge);
                 Assert.Equal(0.5, gauge.OpticalScalingRatio);
+                Assert.Equal(6, data.ScaleLabels[0].Appearance.FontSize);
+                Assert.Equal(12, data.TitleLabels.Single().Appearance.FontSize);
 
+                gauge.OpticalScalingSize = 150;
+                data = Export(host, gauge);
+                Assert.Equal(24, data.ScaleLabels[0].Appearance.FontSize);
+                Assert.Equal(48, data.TitleLabels.Single().Appearance.FontSize);
+
+                gauge.OpticalScalingEnabled = false;
+                Assert.Equal(12, Export(host, gauge).ScaleLabels[0].Appearance.FontSize);
+            }
+        }
+
+        [Fact]
+        public void ScalesByPixels()
+        {
+            using (GaugeHost host = new GaugeHost())
+            {
+                XamRadialGauge gauge = Host(host);
                 gauge.NeedlePivotBrush = new Brush { Fill = "#FF0000" };
                 Assert.True(GaugeHost.CountColor(host.Snapshot(), Color.Red, new Rectangle(140, 140, 20, 20)) > 20);
                 gauge.PixelScalingRatio = 10;
@@ -251,7 +281,20 @@ namespace Gauges.Tests
         {
             using (GaugeHost host = new GaugeHost())
             {
+                XamRadialGauge unpainted = new XamRadialGauge();
+                unpainted.ProvideContainer(host.Proxy);
+                Assert.Equal(0, unpainted.ExportVisualData().Needle.Angle);
+                unpainted.Destroy();
+
                 XamRadialGauge gauge = Host(host);
+                gauge.TransitionDuration = 50;
+                gauge.HighlightValue = 80;
+                host.Pump(200);
+                gauge.HighlightValue = double.NaN;
+                host.Pump(200);
+                Assert.True(double.IsNaN(Export(host, gauge).HighlightNeedle.Angle), "an animated hide leaves no angle");
+
+                gauge.TransitionDuration = 0;
                 gauge.Value = 20;
                 gauge.Ranges.Add(new XamRadialGaugeRange { StartValue = 10, EndValue = 20 });
                 GaugeVisualData data = Export(host, gauge);

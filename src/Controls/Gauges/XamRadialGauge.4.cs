@@ -251,8 +251,8 @@ namespace Infragistics.Controls.Gauges
             frame.ScaleFrame.HighlightLabel.Extent = highlightAlign.Extent;
             frame.ScaleFrame.HighlightLabel.Brush = highlightAlign.Brush;
             // The highlight label is still laid out and sized, but its text is null unless a
-            // highlight needle exists and is not being removed.
-            bool showHighlightLabel = this._highlightNeedleState != HighlightState.NotCreated && this._highlightNeedleState != HighlightState.RemovingHighlights;
+            // highlight needle exists and is neither being removed, hidden nor hiding.
+            bool showHighlightLabel = this._highlightNeedleState != HighlightState.NotCreated && this._highlightNeedleState != HighlightState.RemovingHighlights && this._highlightNeedleState != HighlightState.Hidden && this._highlightNeedleState != HighlightState.HidingFinal;
             frame.ScaleFrame.HighlightLabel.Text = showHighlightLabel ? highlightAlign.Label : null;
             frame.ScaleFrame.HighlightLabel.Font = highlightFontInfo.UpdateSize(highlightAlign.FontSize);
 

@@ -339,8 +339,10 @@ namespace Infragistics.Controls.Gauges
             args.Label = format.Label;
             args.Extent = extent;
             args.Brush = brush;
-            args.FontSize = font != null ? font.FontSize : double.NaN;
-            Size size = measure(new TextBlock { Text = format.Label }, font);
+            // Optical scaling: measured and drawn at the font size times the ratio PrepareScale set.
+            FontInfo scaled = font != null ? font.CopyFontInfo().UpdateSize(font.FontSize * this.OpticalScalingRatio) : null;
+            args.FontSize = scaled != null ? scaled.FontSize : double.NaN;
+            Size size = measure(new TextBlock { Text = format.Label }, scaled);
             args.Width = size.Width;
             args.Height = size.Height;
             args.OffsetX = -size.Width / 2.0;

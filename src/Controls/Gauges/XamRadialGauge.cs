@@ -141,15 +141,16 @@ namespace Infragistics.Controls.Gauges
         }
 
         /// <summary>
-        /// Marks the highlight needle as hidden and clears its path geometry, so nothing is left
-        /// drawn from the previous highlight position. The state flag and the geometry are reset
-        /// together so they cannot disagree.
+        /// Marks the highlight needle as hidden and clears its path geometry and rotation, so
+        /// nothing is left drawn or exported from the previous highlight position. The state
+        /// flag and the geometry are reset together so they cannot disagree.
         /// </summary>
         private void HideHighlightNeedle()
         {
             this._highlightNeedleState = HighlightState.Hidden;
             // Assumes View is already created. A null View here would throw.
             this.View.GetHighlightNeedlePath().Data = null;
+            this.View.GetHighlightNeedlePath().RenderTransform = null;
         }
         #endregion // HighlightValueDisplayMode
 

@@ -52,7 +52,7 @@ namespace Infragistics.Controls.Gauges
         /// </summary>
         private bool _ignoreBrushChanged;
 
-        private Portable.Graphics.Shapes.Path _needlePath = new Portable.Graphics.Shapes.Path();
+        private Portable.Graphics.Shapes.Path _needlePath = new Portable.Graphics.Shapes.Path { RenderTransform = new Portable.Graphics.Media.TransformGroup { Children = { new Portable.Graphics.Media.RotateTransform() } } };
         private Portable.Graphics.Shapes.Path _highlightNeedlePath = new Portable.Graphics.Shapes.Path();
         private Portable.Graphics.Shapes.Path _scalePath = new Portable.Graphics.Shapes.Path();
         private Portable.Graphics.Shapes.Path _backingPath = new Portable.Graphics.Shapes.Path();
