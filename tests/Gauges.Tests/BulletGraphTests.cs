@@ -1,4 +1,5 @@
 using System.Drawing;
+using Infragistics.Controls;
 using Infragistics.Controls.Gauges;
 using Brush = Infragistics.Portable.Graphics.Media.Brush;
 using Xunit;
@@ -12,8 +13,10 @@ namespace Gauges.Tests
         private static XamBulletGraph Create(GaugeHost host, double value, double target)
         {
             XamBulletGraph graph = new XamBulletGraph();
+            // The second range takes its brush from a palette set before hosting.
+            graph.RangeBrushes = new BrushCollection { new Brush { Fill = "#0000FF" }, new Brush { Fill = "#00FF00" } };
             graph.Ranges.Add(new XamLinearGraphRange { StartValue = 0, EndValue = 50, Brush = new Brush { Fill = "#FF0000" } });
-            graph.Ranges.Add(new XamLinearGraphRange { StartValue = 50, EndValue = 100, Brush = new Brush { Fill = "#00FF00" } });
+            graph.Ranges.Add(new XamLinearGraphRange { StartValue = 50, EndValue = 100 });
             graph.Value = value;
             graph.TargetValue = target;
             graph.ProvideContainer(host.Proxy);
@@ -30,7 +33,7 @@ namespace Gauges.Tests
         {
             using (GaugeHost host = new GaugeHost(300, 90))
             {
-                Create(host, 40, 80);
+                XamBulletGraph graph = Create(host, 40, 80);
                 Bitmap b = host.Snapshot();
                 // Span 0..100 over 300 px: ranges split at x 150, the bar (middle third) ends at
                 // x 120, the marker (y 18..72) stands at x 240.
@@ -40,6 +43,14 @@ namespace Gauges.Tests
                 Assert.True(Is(b, 200, 45, Color.Lime));
                 Assert.True(Is(b, 240, 45, Dark));
                 Assert.True(Is(b, 240, 10, Color.Lime));
+
+                // With nothing spanning the scale, nothing of the old drawing stays.
+                graph.Ranges.Clear();
+                graph.Value = 5;
+                graph.TargetValue = 5;
+                b = host.Snapshot();
+                Assert.False(Is(b, 60, 10, Color.Red) || Is(b, 60, 45, Dark) || Is(b, 240, 45, Dark));
+                Assert.Empty(graph.ExportVisualData().Ranges);
             }
         }
 

@@ -525,8 +525,8 @@ namespace Infragistics.Controls.Gauges
         /// <summary>
         /// Lays out what the view draws: the backing and the scale background across the
         /// viewport, the ranges, the value bar from the start of the scale to Value and the target
-        /// marker at TargetValue, on a scale spanning the ranges and both values. Nothing is laid
-        /// out while the viewport is empty or the values span no width.
+        /// marker at TargetValue, on a scale spanning the ranges and both values. While the viewport
+        /// is empty or the values span no width, the ranges, value bar and target are cleared.
         /// </summary>
         internal void ArrangeGauge()
         {
@@ -548,8 +548,26 @@ namespace Infragistics.Controls.Gauges
             }
 
             Rect viewport = this.Viewport;
-            if (viewport.IsEmpty || !(max > min) || !this.View.Ready())
+            if (!this.View.Ready())
             {
+                return;
+            }
+
+            StackPool<Path> pool = this.RangeShapes;
+            pool.DeferDisactivate = true;
+            for (int i = 0; i < this._displayedRanges.Count; i++)
+            {
+                pool.Push(this._displayedRanges[i]);
+            }
+            this._displayedRanges.Clear();
+            if (viewport.IsEmpty || !(max > min))
+            {
+                // Nothing spans the scale: the ranges, value bar and target marker drawn before
+                // are cleared, so neither the picture nor the export keeps them.
+                pool.DeferDisactivate = false;
+                this.View.GetValuePath().Data = null;
+                this.View.GetTargetValuePath().Data = null;
+                this.View.ArrangeComplete();
                 return;
             }
 
@@ -568,13 +586,6 @@ namespace Infragistics.Controls.Gauges
             scaleBackground.Fill = this.ScaleBackgroundBrush;
             scaleBackground.Stroke = this.ScaleBackgroundOutline;
 
-            StackPool<Path> pool = this.RangeShapes;
-            pool.DeferDisactivate = true;
-            for (int i = 0; i < this._displayedRanges.Count; i++)
-            {
-                pool.Push(this._displayedRanges[i]);
-            }
-            this._displayedRanges.Clear();
             for (int i = 0; i < this.Ranges.Count; i++)
             {
                 XamLinearGraphRange range = this.Ranges[i];

@@ -173,13 +173,13 @@ namespace Infragistics.Controls.Gauges
 		{
 			// The range collections are assigned to the graph while the flag is raised, so
 			// OnRangeBrushesChanged and OnRangeOutlinesChanged do not store the defaults as user
-			// ranges.
+			// ranges. Palettes the user set stay.
 			this._ignoreBrushChanged = true;
 			this._rangeBrushes = GetDefaultRangeBrushes();
 			this._rangeOutlines = GetDefaultRangeOutlines();
 
-			this.BulletGraph.RangeBrushes = this._rangeBrushes;
-			this.BulletGraph.RangeOutlines = this._rangeOutlines;
+			this.BulletGraph.RangeBrushes = this._userRangeBrushes ?? this._rangeBrushes;
+			this.BulletGraph.RangeOutlines = this._userRangeOutlines ?? this._rangeOutlines;
 			this._ignoreBrushChanged = false;
 		}
 
