@@ -45,6 +45,16 @@ namespace Gauges.Tests
             Assert.True(IsBlack(sector, 30, 100) && IsBlack(sector, 170, 100), "sides of the sector");
             Assert.True(IsBlack(sector, 100, 100), "the pivot");
             Assert.False(IsBlack(sector, 100, 170), "the gap below the pivot");
+
+            // Quarter scales with an edge standing vertical still give a sector around the pivot.
+            foreach (double start in new[] { 0, 1.5 * Math.PI })
+            {
+                BackingFrame quarter = new BackingFrame { StartAngle = start, EndAngle = start + 0.5 * Math.PI, Oversweep = 0.1, OuterExtent = 0.8, InnerExtent = 0.15, CornerRadius = 8 };
+                Bitmap b = Draw(quarter.GetPathGeometry(100, 100, 100));
+                Assert.True(IsBlack(b, 100, 100), "the pivot");
+                Assert.True(IsBlack(b, 100 + (int)(50 * Math.Cos(start + 0.25 * Math.PI)), 100 + (int)(50 * Math.Sin(start + 0.25 * Math.PI))), "the quarter");
+                Assert.False(IsBlack(b, 100 + (int)(50 * Math.Cos(start + 0.75 * Math.PI)), 100 + (int)(50 * Math.Sin(start + 0.75 * Math.PI))), "the next quarter");
+            }
         }
 
         [Fact]

@@ -167,9 +167,9 @@ namespace Infragistics.Controls.Gauges
                 cornerRadius = (outerRadius - innerRadius) / 2;
             }
 
-            // Angular width taken up by a corner. It uses the unscaled radius, not outerRadius. A
-            // corner radius of 10 with radius 100 gives atan(10/90), about 0.111 rad.
-            double angleCornerRadius = Math.Atan(cornerRadius / (radius - cornerRadius));
+            // Angular width taken up by a corner on the outer edge. A corner radius of 10 with an
+            // outer radius of 100 gives atan(10/90), about 0.111 rad.
+            double angleCornerRadius = Math.Atan(cornerRadius / (outerRadius - cornerRadius));
 
             double outerMinOuterCorner = outerRadius - cornerRadius;
 
@@ -231,14 +231,16 @@ namespace Infragistics.Controls.Gauges
 
             // Extends the radial line at the unwidened end angle until it meets the vertical line
             // x = centerX. That point serves as the far end of a chord from the widened outer end
-            // point. A vertical radial line, with zero x difference, leaves y1 at the start
-            // point's y.
+            // point. A vertical radial line, with zero x difference, leaves the point on the chord
+            // start, as on the start side below.
+            double x1 = startOuterInnerCorner.X;
             double y1 = startOuterInnerCorner.Y;
             if (startInnerInnerCorner.X - endInnerInnerCorner.X != 0)
             {
+                x1 = centerX;
                 y1 = (startInnerInnerCorner.Y - endInnerInnerCorner.Y) / (startInnerInnerCorner.X - endInnerInnerCorner.X) * (centerX - startOuterInnerCorner.X) + startOuterInnerCorner.Y;
             }
-            endOuterInnerCorner = new Point(centerX, y1);
+            endOuterInnerCorner = new Point(x1, y1);
             // If the projected point falls onto the chord start, the chord would have no length.
             // The inner point on the unwidened end angle is used instead so the intersection below
             // stays defined.

@@ -676,16 +676,25 @@ namespace Infragistics.Controls.Gauges
                     this.View.OnRangeOutlinesChanged((BrushCollection)oldValue, (BrushCollection)newValue);
                     break;
                 case RangesPropertyName:
-                    // Moves the collection subscription; ranges get their handlers as they arrive.
+                    // Moves the collection subscription and the handlers of the ranges already held;
+                    // later ranges get theirs as they arrive.
                     var oldRanges = (LinearGraphRangeCollection)oldValue;
                     var newRanges = (LinearGraphRangeCollection)newValue;
                     if (oldRanges != null)
                     {
                         oldRanges.CollectionChanged -= this.Ranges_CollectionChanged;
+                        foreach (XamLinearGraphRange range in oldRanges)
+                        {
+                            range.PropertyChanged -= this.Range_PropertyChanged;
+                        }
                     }
                     if (newRanges != null)
                     {
                         newRanges.CollectionChanged += this.Ranges_CollectionChanged;
+                        foreach (XamLinearGraphRange range in newRanges)
+                        {
+                            range.PropertyChanged += this.Range_PropertyChanged;
+                        }
                     }
                     break;
                 case FontPropertyName:

@@ -134,6 +134,10 @@ namespace Infragistics.Controls.Gauges
             _actualBrushes["scale"].Add("fill", this.BulletGraph.ScaleBackgroundBrush);
             _actualBrushes["scale"].Add("outline", this.BulletGraph.ScaleBackgroundOutline);
 
+            _actualBrushes.Add("tick", new Dictionary<string, Portable.Graphics.Media.Brush>());
+            _actualBrushes["tick"].Add("fill", this.BulletGraph.TickBrush);
+            _actualBrushes["tick"].Add("outline", this.BulletGraph.TickBrush);
+
             _actualBrushes.Add("minortick", new Dictionary<string, Portable.Graphics.Media.Brush>());
             _actualBrushes["minortick"].Add("fill", this.BulletGraph.MinorTickBrush);
             _actualBrushes["minortick"].Add("outline", this.BulletGraph.MinorTickBrush);
@@ -510,14 +514,14 @@ namespace Infragistics.Controls.Gauges
 		/// </summary>
 		internal void OnContainerProvided(object container)
 		{
-			// Destroy provides a null container: the view lets go of the one it holds.
+			// A container already held is let go first; Destroy provides a null one and stops there.
+			if (_container != null)
+			{
+				_container.SizeChanged -= HandleSizeChanged;
+				_container.Invalidated -= HandleInvalidated;
+			}
 			if (container == null)
 			{
-				if (_container != null)
-				{
-					_container.SizeChanged -= HandleSizeChanged;
-					_container.Invalidated -= HandleInvalidated;
-				}
 				_container = null;
 				_context = null;
 				return;

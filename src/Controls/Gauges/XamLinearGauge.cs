@@ -3755,14 +3755,22 @@ namespace Infragistics.Controls.Gauges
                     break;
 
                 case RangesPropertyName:
-                    // Moves the collection subscription only; per-range PropertyChanged handlers
-                    // are attached as items arrive through CollectionChanged.
+                    // Moves the collection subscription and the per-range PropertyChanged handlers
+                    // of the ranges already held; later ranges get theirs through CollectionChanged.
                     var oldRanges = (LinearGraphRangeCollection)oldValue;
                     var newRanges = (LinearGraphRangeCollection)newValue;
                     if (oldRanges != null)
+                    {
                         oldRanges.CollectionChanged -= Ranges_CollectionChanged;
+                        foreach (XamLinearGraphRange range in oldRanges)
+                            range.PropertyChanged -= new PropertyChangedEventHandler(Range_PropertyChanged);
+                    }
                     if (newRanges != null)
+                    {
                         newRanges.CollectionChanged += Ranges_CollectionChanged;
+                        foreach (XamLinearGraphRange range in newRanges)
+                            range.PropertyChanged += new PropertyChangedEventHandler(Range_PropertyChanged);
+                    }
 
                     this.IsDirty = true;
                     this.View.ScheduleArrange();

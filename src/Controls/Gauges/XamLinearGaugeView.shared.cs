@@ -490,14 +490,15 @@ namespace Infragistics.Controls.Gauges
 		internal void OnContainerProvided( object container )
 		{
 			Portable.ComponentContainer newContainer = (Portable.ComponentContainer)container;
+			// A container already held is let go first.
+			if (_container != null)
+			{
+				_container.SizeChanged -= HandleSizeChanged;
+				_container.Invalidated -= HandleInvalidated;
+			}
 			if (newContainer == null)
 			{
-				// Destroy: let go of the container and stop the contacts.
-				if (_container != null)
-				{
-					_container.SizeChanged -= HandleSizeChanged;
-					_container.Invalidated -= HandleInvalidated;
-				}
+				// Destroy: stop the contacts.
 				_container = null;
 				if (this.EventProxy != null)
 				{

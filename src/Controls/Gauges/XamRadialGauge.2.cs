@@ -404,13 +404,22 @@ namespace Infragistics.Controls.Gauges
                     RadialGaugeRangeCollection oldRanges = (RadialGaugeRangeCollection)oldValue;
                     RadialGaugeRangeCollection newRanges = (RadialGaugeRangeCollection)newValue;
 
-                    // The handler is detached from the replaced collection so its later changes no
-                    // longer redraw this gauge.
+                    // The handlers are detached from the replaced collection and its ranges so their
+                    // later changes no longer redraw this gauge; the ranges already in the new
+                    // collection get theirs here.
                     if (oldRanges != null)
+                    {
                         oldRanges.CollectionChanged -= Ranges_CollectionChanged;
+                        foreach (XamRadialGaugeRange range in oldRanges)
+                            range.PropertyChanged -= Range_PropertyChanged;
+                    }
 
                     if (newRanges != null)
+                    {
                         newRanges.CollectionChanged += Ranges_CollectionChanged;
+                        foreach (XamRadialGaugeRange range in newRanges)
+                            range.PropertyChanged += Range_PropertyChanged;
+                    }
 
                     this.IsDirty = true;
                     this.View.ScheduleArrange();

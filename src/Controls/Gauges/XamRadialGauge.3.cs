@@ -486,9 +486,9 @@ namespace Infragistics.Controls.Gauges
                     this.View.PositionLabel(highlightLabel, x + scaleFrame.HighlightLabel.XOffset, y + scaleFrame.HighlightLabel.YOffset);
                     this._displayedHighlightLabels.Push(highlightLabel);
                 }
-
-                highlightLabels.DeferDisactivate = false;
             }
+
+            highlightLabels.DeferDisactivate = false;
 
 
             StackPool<Path> ticks = this.Ticks;

@@ -439,7 +439,7 @@ namespace Infragistics.Controls.Gauges
             // would not fit into it, the backing is drawn as a full circle instead of an arc. For
             // example, a 270° sweep leaves a 90° gap.
             double actualAngle = 2 * Math.PI - (backingEndAngle - backingStartAngle);
-            if (actualAngle < overSweep)
+            if (actualAngle < 2 * overSweep)
             {
                 backingFrame.Oversweep = (double)0;
                 backingFrame.CornerRadius = (double)0;
