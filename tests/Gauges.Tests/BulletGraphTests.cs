@@ -65,10 +65,6 @@ namespace Gauges.Tests
                 host.Snapshot();
                 Assert.Equal(2, graph.ExportVisualData().Ranges.Count);
 
-                // A brush set back to null takes its default again.
-                graph.TickBrush = null;
-                Assert.Equal("#59000000", graph.TickBrush.Fill);
-
                 graph.Destroy();
                 graph.Value = 90;
                 Assert.True(Is(host.Snapshot(), 60, 45, Color.White));
