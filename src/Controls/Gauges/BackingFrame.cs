@@ -1,7 +1,5 @@
-using Infragistics.Controls.Primitives;
 using System;
 using Infragistics.Portable;
-using Infragistics.Controls.Gauges.Primitives;
 using System.ComponentModel;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Controls;

@@ -1,9 +1,7 @@
-using Infragistics.Controls.Primitives;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Infragistics.Portable;
-using Infragistics.Controls.Gauges.Primitives;
 using System.ComponentModel;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Controls;

@@ -4,7 +4,6 @@ using System.Linq;
 using Infragistics.Portable.Gauges;
 using Infragistics.Portable;
 using tbGraphics = Infragistics.Portable.Graphics;
-using Infragistics.Portable.Core;
 using tbShapes = Infragistics.Portable.Graphics.Shapes;
 
 using Infragistics.Portable.Components.UI;
