@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Infragistics.Portable.Gauges;
 using Infragistics.Portable;
-using tbGraphics = Infragistics.Portable.Graphics;
-using tbShapes = Infragistics.Portable.Graphics.Shapes;
+using Infragistics.Portable.Graphics.Shapes;
 
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Components;
@@ -22,7 +21,7 @@ namespace Infragistics.Controls.Gauges
             _canvasWidth    = 0f,           // width of the bulletgraph canvas
             _canvasHeight   = 0f;           // height of the bulletgraph canvas
 
-        private tbShapes.Path
+        private Path
             _valuePath = null,              // path that holds the value
             _highlightValuePath = null,     // path that holds the highlight value
             _targetValuePath = null,        // path that holds the target value
@@ -45,10 +44,10 @@ namespace Infragistics.Controls.Gauges
             _userRangeBrushes = null,          
             _userRangeOutlines = null;       
 
-        private tbGraphics.Media.Brush _userValueBrush = null;
-        private tbGraphics.Media.Brush _userValueOutline = null;
+        private Brush _userValueBrush = null;
+        private Brush _userValueOutline = null;
         
-        private Dictionary<string,Dictionary<string, tbGraphics.Media.Brush>> _actualBrushes = null;
+        private Dictionary<string,Dictionary<string, Brush>> _actualBrushes = null;
         private string[] _brushNames = { "value", "targetvalue", "backing", "scale", "tick", "minortick" ,"label" };
 
 
@@ -60,15 +59,15 @@ namespace Infragistics.Controls.Gauges
 
 			_actualBrushes = new Dictionary<string, Dictionary<string, Portable.Graphics.Media.Brush>>();
 
-			this._targetValuePath = new tbShapes.Path();
-			this._valuePath = new tbShapes.Path();
-			this._highlightValuePath = new tbShapes.Path();
-			this._scalePath = new tbShapes.Path();
-			this._backingPath = new tbShapes.Path();
-			this._scaleBackgroundPath = new tbShapes.Path();
+			this._targetValuePath = new Path();
+			this._valuePath = new Path();
+			this._highlightValuePath = new Path();
+			this._scalePath = new Path();
+			this._backingPath = new Path();
+			this._scaleBackgroundPath = new Path();
 
-            this.ActiveRangePaths = new List<tbShapes.Path>();
-            this.ActivePaths = new List<tbShapes.Path>();
+            this.ActiveRangePaths = new List<Path>();
+            this.ActivePaths = new List<Path>();
             this.ActiveLabels = new List<TextBlock>();
             this.ActiveTitles = new List<TextBlock>();
         }
@@ -82,8 +81,8 @@ namespace Infragistics.Controls.Gauges
 		[Portable.Runtime.Weak]
 		protected XamBulletGraph BulletGraph { get; set; }
 
-        private List<tbShapes.Path> ActiveRangePaths { get; set; }
-        private List<tbShapes.Path> ActivePaths { get; set; }
+        private List<Path> ActiveRangePaths { get; set; }
+        private List<Path> ActivePaths { get; set; }
         private List<TextBlock> ActiveLabels { get; set; }
         private List<TextBlock> ActiveTitles { get; set; }
 
@@ -104,18 +103,18 @@ namespace Infragistics.Controls.Gauges
 			this._ignoreBrushChanged = true;
 
             // initialize brushes
-            this.BulletGraph.ValueBrush = new tbGraphics.Media.Brush { Fill = "#333333" };
-            this.BulletGraph.TargetValueBrush = new tbGraphics.Media.Brush { Fill = "#333333" };
-            this.BulletGraph.TargetValueOutline = new tbGraphics.Media.Brush { Fill = "transparent" };
-            this.BulletGraph.TickBrush = new tbGraphics.Media.Brush { Fill = "#59000000" };
-            this.BulletGraph.MinorTickBrush = new tbGraphics.Media.Brush { Fill = "#33000000" };
+            this.BulletGraph.ValueBrush = new Brush { Fill = "#333333" };
+            this.BulletGraph.TargetValueBrush = new Brush { Fill = "#333333" };
+            this.BulletGraph.TargetValueOutline = new Brush { Fill = "transparent" };
+            this.BulletGraph.TickBrush = new Brush { Fill = "#59000000" };
+            this.BulletGraph.MinorTickBrush = new Brush { Fill = "#33000000" };
 
-            this.BulletGraph.BackingBrush = new tbGraphics.Media.Brush { Fill = "#FFFFFF" };
-            this.BulletGraph.ScaleBackgroundBrush = new tbGraphics.Media.Brush { Fill = "transparent" };
-            this.BulletGraph.ScaleBackgroundOutline = new tbGraphics.Media.Brush { Fill = "transparent" };
+            this.BulletGraph.BackingBrush = new Brush { Fill = "#FFFFFF" };
+            this.BulletGraph.ScaleBackgroundBrush = new Brush { Fill = "transparent" };
+            this.BulletGraph.ScaleBackgroundOutline = new Brush { Fill = "transparent" };
 
             this.BulletGraph.Font = "FontFamily;Verdana;FontSize;12";
-            this.BulletGraph.FontBrush = new tbGraphics.Media.Brush { Fill = "#666666" };
+            this.BulletGraph.FontBrush = new Brush { Fill = "#666666" };
 
             _actualBrushes.Add("value", new Dictionary<string, Portable.Graphics.Media.Brush>());
             this._actualBrushes["value"].Add("fill", this.BulletGraph.ValueBrush);
@@ -156,17 +155,17 @@ namespace Infragistics.Controls.Gauges
         }
 		#region Value Paths
 
-		public tbShapes.Path GetTargetValuePath() { return this._targetValuePath; }
-		public tbShapes.Path GetValuePath() { return this._valuePath; }
-		public tbShapes.Path GetHighlightValuePath() { return this._highlightValuePath; }
+		public Path GetTargetValuePath() { return this._targetValuePath; }
+		public Path GetValuePath() { return this._valuePath; }
+		public Path GetHighlightValuePath() { return this._highlightValuePath; }
 
 		#endregion Value Paths
 
 		#region Scale Paths
 
-		public tbShapes.Path GetScalePath() { return this._scalePath; }
-		public tbShapes.Path GetBackingPath() { return this._backingPath; }
-		public tbShapes.Path GetScaleBackgroundPath() { return this._scaleBackgroundPath; }
+		public Path GetScalePath() { return this._scalePath; }
+		public Path GetBackingPath() { return this._backingPath; }
+		public Path GetScaleBackgroundPath() { return this._scaleBackgroundPath; }
 
 		#endregion Scale Paths
 
@@ -194,11 +193,11 @@ namespace Infragistics.Controls.Gauges
 		public static BrushCollection GetDefaultRangeBrushes()
 		{
 			BrushCollection col = new BrushCollection();
-			col.Add(new tbGraphics.Media.Brush { Fill = "#0078C8" });
-			col.Add(new tbGraphics.Media.Brush { Fill = "#0099FF" });
-			col.Add(new tbGraphics.Media.Brush { Fill = "#21A7FF" });
-			col.Add(new tbGraphics.Media.Brush { Fill = "#4FB9FF" });
-			col.Add(new tbGraphics.Media.Brush { Fill = "#79C9FF" });
+			col.Add(new Brush { Fill = "#0078C8" });
+			col.Add(new Brush { Fill = "#0099FF" });
+			col.Add(new Brush { Fill = "#21A7FF" });
+			col.Add(new Brush { Fill = "#4FB9FF" });
+			col.Add(new Brush { Fill = "#79C9FF" });
 			return col;
 		}
 
@@ -208,7 +207,7 @@ namespace Infragistics.Controls.Gauges
 		public static BrushCollection GetDefaultRangeOutlines()
 		{
 			BrushCollection col = new BrushCollection();
-			col.Add(new tbGraphics.Media.Brush { Fill = "Transparent" });
+			col.Add(new Brush { Fill = "Transparent" });
 			return col;
 		}
 
@@ -235,10 +234,10 @@ namespace Infragistics.Controls.Gauges
         /// Applies the defaults held for one brush name, but only to properties the user has not
         /// set; a non-null user brush always wins over the default.
         /// </summary>
-        private void UpdateBrush(string name, Dictionary<string, tbGraphics.Media.Brush> dict)
+        private void UpdateBrush(string name, Dictionary<string, Brush> dict)
         {
-            tbGraphics.Media.Brush brush = dict["fill"];
-            tbGraphics.Media.Brush outline = dict["outline"];
+            Brush brush = dict["fill"];
+            Brush outline = dict["outline"];
 
             switch (name)
             {
@@ -294,8 +293,8 @@ namespace Infragistics.Controls.Gauges
 
         internal void OnBrushChanged(string propertyName, object oldValue, object newValue)
         { // called via the control to allow us to handle user modifications to brushes.
-            tbGraphics.Media.Brush oldBrush = (tbGraphics.Media.Brush)oldValue; // not actually used
-            tbGraphics.Media.Brush newBrush = (tbGraphics.Media.Brush)newValue;
+            Brush oldBrush = (Brush)oldValue; // not actually used
+            Brush newBrush = (Brush)newValue;
 
             // The flag is raised while the view itself assigns default brushes, so those
             // assignments are not mistaken for user choices; only changes made while it is false
@@ -503,7 +502,7 @@ namespace Infragistics.Controls.Gauges
         
 		Infragistics.Portable.Graphics.Media.Brush 
 			_fontBrush = null,
-            _labelBrush = new tbGraphics.Media.Brush { Fill = "black" };
+            _labelBrush = new Brush { Fill = "black" };
 		
 		double _currentFontHeight = 0;
 		
@@ -599,9 +598,9 @@ namespace Infragistics.Controls.Gauges
 				_container.Invalidate();
 		}
 
-		List<tbShapes.Path> _rangesInOrder = new List<tbShapes.Path>();
+		List<Path> _rangesInOrder = new List<Path>();
 
-        public void SetRangeRenderOrder(List<tbShapes.Path>ranges)
+        public void SetRangeRenderOrder(List<Path>ranges)
         {
             _rangesInOrder = ranges;
         }
@@ -691,7 +690,7 @@ namespace Infragistics.Controls.Gauges
             // A null font brush is replaced with black so labels always have a fill.
             if (this.BulletGraph.FontBrush == null)
             {
-                _fontBrush = new tbGraphics.Media.Brush();
+                _fontBrush = new Brush();
                 _fontBrush.Fill = "black";
                 this.BulletGraph.FontBrush = _fontBrush;
             }
@@ -744,7 +743,7 @@ namespace Infragistics.Controls.Gauges
 		/// <summary>
 		/// A null brush falls back to the label brush taken from the "label" defaults.
 		/// </summary>
-		internal void SetTextBrush(TextBlock tb, tbGraphics.Media.Brush b)
+		internal void SetTextBrush(TextBlock tb, Brush b)
 		{
 			if(b == null)
 				tb.Fill = this._labelBrush;
@@ -833,13 +832,13 @@ namespace Infragistics.Controls.Gauges
         /// the active lists but are skipped on export.
         /// </summary>
         [Infragistics.Portable.Runtime.Unowned]
-        public void RangePathActivate(tbShapes.Path p)
+        public void RangePathActivate(Path p)
         {
             p.Visibility = Visibility.Visible;
         }
 
         [Infragistics.Portable.Runtime.Unowned]
-        public void RangePathDeactivate(tbShapes.Path p)
+        public void RangePathDeactivate(Path p)
         {
             p.Visibility = Visibility.Collapsed;
         }
@@ -849,7 +848,7 @@ namespace Infragistics.Controls.Gauges
         /// pooled shape, visible or not.
         /// </summary>
         [Infragistics.Portable.Runtime.Unowned]
-        public void RangePathDestroy(tbShapes.Path p)
+        public void RangePathDestroy(Path p)
         {
             ActiveRangePaths.Remove(p);
         }
@@ -858,9 +857,9 @@ namespace Infragistics.Controls.Gauges
         /// Every created shape is added to its list at once so Render and export can find it.
         /// </summary>
         [Infragistics.Portable.Runtime.Unowned]
-        public tbShapes.Path RangePathCreate()
+        public Path RangePathCreate()
         {
-            tbShapes.Path p = new tbShapes.Path();
+            Path p = new Path();
             ActiveRangePaths.Add(p);
             return p;
         }
@@ -892,27 +891,27 @@ namespace Infragistics.Controls.Gauges
         }
 
         [Infragistics.Portable.Runtime.Unowned]
-        public void PathActivate(tbShapes.Path p)
+        public void PathActivate(Path p)
         {
             p.Visibility = Visibility.Visible;
         }
 
         [Infragistics.Portable.Runtime.Unowned]
-        public void PathDeactivate(tbShapes.Path p)
+        public void PathDeactivate(Path p)
         {
             p.Visibility = Visibility.Collapsed;
         }
 
         [Infragistics.Portable.Runtime.Unowned]
-        public void PathDestroy(tbShapes.Path p)
+        public void PathDestroy(Path p)
         {
             ActivePaths.Remove(p);
         }
 
         [Infragistics.Portable.Runtime.Unowned]
-        public tbShapes.Path PathCreate()
+        public Path PathCreate()
         {
-            tbShapes.Path p = new tbShapes.Path();
+            Path p = new Path();
             ActivePaths.Add(p);
             return p;
         }
