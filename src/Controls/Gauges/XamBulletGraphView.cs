@@ -30,8 +30,8 @@ namespace Infragistics.Controls.Gauges
             _scaleBackgroundPath = null;    // path that holds the scale background
 
         private Infragistics.Portable.Graphics.Media.Brush
-           _userNeedleBrush = null,
-           _userNeedleOutline = null,
+           _userTargetValueBrush = null,
+           _userTargetValueOutline = null,
            _userBackingBrush = null,
            _userBackingOutline = null,
            _userScaleBrush = null,
@@ -242,11 +242,11 @@ namespace Infragistics.Controls.Gauges
             switch (name)
             {
                 case "targetvalue":
-                    if (_userNeedleBrush == null)
+                    if (_userTargetValueBrush == null)
                     {
                         this.BulletGraph.TargetValueBrush = brush;
                     }
-                    if (_userNeedleOutline == null)
+                    if (_userTargetValueOutline == null)
                     {
                         this.BulletGraph.TargetValueOutline = outline;
                     }
@@ -304,10 +304,10 @@ namespace Infragistics.Controls.Gauges
                 switch (propertyName)
                 {
                     case "TargetValueBrush":
-                        _userNeedleBrush = newBrush;
+                        _userTargetValueBrush = newBrush;
                         break;
                     case "TargetValueOutline":
-                        _userNeedleOutline = newBrush;
+                        _userTargetValueOutline = newBrush;
                         break;
                     case "BackingBrush":
                         _userBackingBrush = newBrush;
