@@ -410,7 +410,7 @@ namespace Infragistics.Controls.Gauges
         /// Converts a page point to container coordinates by subtracting the container offsets,
         /// e.g. (150, 80) with offsets (100, 30) becomes (50, 50).
         /// </summary>
-        internal Portable.Point PointToClent(Portable.Point p)
+        internal Portable.Point PointToClient(Portable.Point p)
         {
             Portable.Point offsets = this.Container.GetOffsets();
 

@@ -411,7 +411,7 @@ namespace Infragistics.Controls.Gauges
 
 		protected LinearGraphTooltipDataContext ToolTipContext { get; set; }
 
-		internal Portable.Point PointToClent(Portable.Point p)
+		internal Portable.Point PointToClient(Portable.Point p)
 		{
 			Portable.Point offset = this.Container.GetOffsets();
 			return new Portable.Point(p.X - offset.X, p.Y - offset.Y);
