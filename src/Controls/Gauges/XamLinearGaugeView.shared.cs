@@ -317,51 +317,51 @@ namespace Infragistics.Controls.Gauges
 
 		internal void OnBrushChanged(string propertyName, object oldValue, object newValue)
 		{
-			Brush old = (Brush)oldValue;
-			Brush @new = (Brush)newValue;
+			Brush oldBrush = (Brush)oldValue;
+			Brush newBrush = (Brush)newValue;
 
 			if (!_ignoreBrushChanged)
 			{
 				switch ( propertyName )
 				{
 					case "NeedleBrush":
-						_userNeedleBrush = @new;
+						_userNeedleBrush = newBrush;
 						break;
 
 					case "NeedleOutline":
-						_userNeedleOutline = @new;
+						_userNeedleOutline = newBrush;
 						break;
 
 
 					case "BackingBrush":
-						_userBackingBrush = @new;
+						_userBackingBrush = newBrush;
 						break;
             
 					case "BackingOutline":
-						_userBackingOutline = @new;
+						_userBackingOutline = newBrush;
 						break;
 
 
 					case "ScaleBrush":
-						_userScaleBrush = @new;
+						_userScaleBrush = newBrush;
 						break;
             
 					case "ScaleOutline":
-						_userScaleOutline = @new;
+						_userScaleOutline = newBrush;
 						break;
 
             
 					case "TickBrush":
-						_userTickBrush = @new;
+						_userTickBrush = newBrush;
 						break;
             
 					case "MinorTickBrush":
-						_userMinorTickBrush = @new;
+						_userMinorTickBrush = newBrush;
 						break;
 				}
 				
 
-                if (@new == null)
+                if (newBrush == null)
                 {
                     UpdateBrushes();
                 }
