@@ -1005,8 +1005,7 @@ namespace Infragistics.Controls.Gauges
                     Infragistics.Portable.Gauges.VisualData.LinearGraphRangeVisualData range = new Infragistics.Portable.Gauges.VisualData.LinearGraphRangeVisualData();
 
                     // fill
-                    Infragistics.Portable.VisualData.PathVisualData rangePathVisData = new Infragistics.Portable.VisualData.PathVisualData("range", path);
-                    range.RangePath = rangePathVisData;
+                    range.RangePath = new Infragistics.Portable.VisualData.PathVisualData("range", path);
 
                     bulletGraph.Ranges.Add(range);
                 }

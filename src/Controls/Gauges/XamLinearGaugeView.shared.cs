@@ -537,8 +537,7 @@ namespace Infragistics.Controls.Gauges
 
 			if ( _container != null )
 			{
-				Portable.WFExecutionContext executionContext = new Portable.WFExecutionContext(_container);
-				Portable.GlobalAnimationState.Instance.SetExecutionContext(executionContext);
+				Portable.GlobalAnimationState.Instance.SetExecutionContext(new Portable.WFExecutionContext(_container));
 			}
 
 			OnContainerResized();
@@ -829,9 +828,7 @@ namespace Infragistics.Controls.Gauges
                 {
 					LinearGraphRangeVisualData lgr = new LinearGraphRangeVisualData();
 					
-					PathVisualData rangePath = new PathVisualData("range", vrange);
-
-					lgr.RangePath = rangePath;
+					lgr.RangePath = new PathVisualData("range", vrange);
 
 					linearGauge.Ranges.Add(lgr);
 				}
@@ -978,14 +975,13 @@ namespace Infragistics.Controls.Gauges
 				return null;
 			}
 
-			ToolTipInfo ti = new ToolTipInfo 
+			return new ToolTipInfo 
 			{ 
 				Index = _tooltipIndex,
 				Point = _tooltipPoint, 
 				Type = _tooltipType, 
 				DataContext = this.ToolTipContext 
 			};
-			return ti;
 		}
 
 		public EventProxy EventProxy { get; set; }
