@@ -150,10 +150,10 @@ namespace Infragistics.Controls.Gauges
             angleStart = angleStart - oversweep;
             angleEnd = angleEnd + oversweep;
 
-            double startSinBeforeOversweep = Math.Sin(angleStart);
-            double startCosBeforeOversweep = Math.Cos(angleStart);
-            double endSinBeforeOversweep = Math.Sin(angleEnd);
-            double endCosBeforeOversweep = Math.Cos(angleEnd);
+            double startSin = Math.Sin(angleStart);
+            double startCos = Math.Cos(angleStart);
+            double endSin = Math.Sin(angleEnd);
+            double endCos = Math.Cos(angleEnd);
             double cornerRadius = CornerRadius;
             double outerRadius = radius * extentOuter;
             double innerRadius = radius * extentInner;
@@ -172,25 +172,25 @@ namespace Infragistics.Controls.Gauges
             double outerMinOuterCorner = outerRadius - cornerRadius;
 
             double startOuterOuterCornerY = Math.Sin(angleStart + angleCornerRadius) * outerRadius;
-            double startInnerOuterCornerX = Math.Cos(angleStart + angleCornerRadius) * outerRadius;
+            double startOuterOuterCornerX = Math.Cos(angleStart + angleCornerRadius) * outerRadius;
             double endOuterOuterCornerX = Math.Cos(angleEnd - angleCornerRadius) * outerRadius;
             double endOuterOuterCornerY = Math.Sin(angleEnd - angleCornerRadius) * outerRadius;
             // These cos and sin values use the angles without oversweep, so the chord lines built
             // from them follow the unwidened scale edges.
-            double endOuterOuterCornerY2 = Math.Sin(angleEndBefore);
-            double endOuterInnerCornerX2 = Math.Cos(angleEndBefore);
-            double endInnerOuterCornerX2 = Math.Cos(angleStartBefore);
-            double endInnerInnerCornerY2 = Math.Sin(angleStartBefore);
+            double endSinBeforeOversweep = Math.Sin(angleEndBefore);
+            double endCosBeforeOversweep = Math.Cos(angleEndBefore);
+            double startCosBeforeOversweep = Math.Cos(angleStartBefore);
+            double startSinBeforeOversweep = Math.Sin(angleStartBefore);
 
             // The figure starts inward from the outer edge by the corner radius, on the widened
             // start angle, where the first corner arc begins.
             pf.StartPoint = new Point(
-                startCosBeforeOversweep * outerMinOuterCorner + centerX,
-                startSinBeforeOversweep * outerMinOuterCorner + centerY);
+                startCos * outerMinOuterCorner + centerX,
+                startSin * outerMinOuterCorner + centerY);
             ArcSegment startOuterOuterCornerSeg = new ArcSegment()
             {
                 Point = new Point(
-                    startInnerOuterCornerX + centerX,
+                    startOuterOuterCornerX + centerX,
                     startOuterOuterCornerY + centerY),
                 IsLargeArc = angleCornerRadius * 2 > Math.PI,
                 SweepDirection = Portable.Graphics.Media.SweepDirection.Clockwise,
@@ -205,27 +205,27 @@ namespace Infragistics.Controls.Gauges
                 SweepDirection = Portable.Graphics.Media.SweepDirection.Clockwise,
                 Size = new Size(outerRadius, outerRadius)
             };
-            ArcSegment innerArcSeg = new ArcSegment()
+            ArcSegment endOuterOuterCornerSeg = new ArcSegment()
             {
                 Point = new Point(
-                    endCosBeforeOversweep * outerMinOuterCorner + centerX,
-                    endSinBeforeOversweep * outerMinOuterCorner + centerY),
+                    endCos * outerMinOuterCorner + centerX,
+                    endSin * outerMinOuterCorner + centerY),
                 IsLargeArc = angleCornerRadius * 2 > Math.PI,
                 SweepDirection = Portable.Graphics.Media.SweepDirection.Clockwise,
                 Size = new Size(cornerRadius, cornerRadius)
             };
             Point startInnerInnerCorner = new Point(
-                endOuterInnerCornerX2 * outerRadius + centerX,
-                endOuterOuterCornerY2 * outerRadius + centerY);
-            Point endInnerInnerCorner = new Point(
-                endOuterInnerCornerX2 * innerRadius + centerX,
-                endOuterOuterCornerY2 * innerRadius + centerY);
-            Point startOuterInnerCorner = new Point(
                 endCosBeforeOversweep * outerRadius + centerX,
                 endSinBeforeOversweep * outerRadius + centerY);
-            Point endOuterInnerCorner = new Point(
+            Point endInnerInnerCorner = new Point(
                 endCosBeforeOversweep * innerRadius + centerX,
                 endSinBeforeOversweep * innerRadius + centerY);
+            Point startOuterInnerCorner = new Point(
+                endCos * outerRadius + centerX,
+                endSin * outerRadius + centerY);
+            Point endOuterInnerCorner = new Point(
+                endCos * innerRadius + centerX,
+                endSin * innerRadius + centerY);
 
             // Extends the radial line at the unwidened end angle until it meets the vertical line
             // x = centerX. That point serves as the far end of a chord from the widened outer end
@@ -261,17 +261,17 @@ namespace Infragistics.Controls.Gauges
 
 
             Point startOuterOuterCorner = new Point(
-                endInnerOuterCornerX2 * outerRadius + centerX,
-                endInnerInnerCornerY2 * outerRadius + centerY);
-            Point endOuterOuterCorner = new Point(
-                endInnerOuterCornerX2 * innerRadius + centerX,
-                endInnerInnerCornerY2 * innerRadius + centerY);
-            Point startInnerOuterCorner = new Point(
                 startCosBeforeOversweep * outerRadius + centerX,
                 startSinBeforeOversweep * outerRadius + centerY);
-            Point endInnerOuterCorner = new Point(
+            Point endOuterOuterCorner = new Point(
                 startCosBeforeOversweep * innerRadius + centerX,
                 startSinBeforeOversweep * innerRadius + centerY);
+            Point startInnerOuterCorner = new Point(
+                startCos * outerRadius + centerX,
+                startSin * outerRadius + centerY);
+            Point endInnerOuterCorner = new Point(
+                startCos * innerRadius + centerX,
+                startSin * innerRadius + centerY);
 
             // Same projection for the start side. Here x2 changes only when the radial line is not
             // vertical.
@@ -288,7 +288,7 @@ namespace Infragistics.Controls.Gauges
             {
                 endInnerOuterCorner = endOuterOuterCorner;
             }
-            Tuple<Point, Point> exitOuterInnerIntersection = GeometryUtil.GetCircleIntersection(
+            Tuple<Point, Point> exitOuterInnerIntersections = GeometryUtil.GetCircleIntersection(
                 endInnerOuterCorner,
                 startInnerOuterCorner,
                 new Point(
@@ -304,22 +304,22 @@ namespace Infragistics.Controls.Gauges
                 double.IsNaN(exitInnerInnerIntersections.Item1.Y) ||
                 double.IsNaN(exitInnerInnerIntersections.Item2.X) ||
                 double.IsNaN(exitInnerInnerIntersections.Item2.Y) ||
-                double.IsNaN(exitOuterInnerIntersection.Item1.X) ||
-                double.IsNaN(exitOuterInnerIntersection.Item1.Y) ||
-                double.IsNaN(exitOuterInnerIntersection.Item2.X) ||
-                double.IsNaN(exitOuterInnerIntersection.Item2.Y))
+                double.IsNaN(exitOuterInnerIntersections.Item1.X) ||
+                double.IsNaN(exitOuterInnerIntersections.Item1.Y) ||
+                double.IsNaN(exitOuterInnerIntersections.Item2.X) ||
+                double.IsNaN(exitOuterInnerIntersections.Item2.Y))
             {
                 pf.StartPoint = new Point(
-                    startCosBeforeOversweep * outerRadius + centerX,
-                    startSinBeforeOversweep * outerRadius + centerY);
+                    startCos * outerRadius + centerX,
+                    startSin * outerRadius + centerY);
 
                 pf.Segments.Add(outerArcSeg);
 
                 LineSegment l = new LineSegment()
                 {
                     Point = new Point(
-                        startCosBeforeOversweep * outerRadius + centerX,
-                        startSinBeforeOversweep * outerRadius + centerY)
+                        startCos * outerRadius + centerX,
+                        startSin * outerRadius + centerY)
                 };
                 pf.Segments.Add(l);
                 return;
@@ -336,32 +336,32 @@ namespace Infragistics.Controls.Gauges
             else
                 exitInnerInnerIntersection = exitInnerInnerIntersections.Item2;
 
-            Point exitOuterInnerIntersection2;
-            if (Math.Pow(exitOuterInnerIntersection.Item1.X - startInnerOuterCorner.X, 2) + Math.Pow(exitOuterInnerIntersection.Item1.Y - startInnerOuterCorner.Y, 2) <
-                Math.Pow(exitOuterInnerIntersection.Item2.X - startInnerOuterCorner.X, 2) + Math.Pow(exitOuterInnerIntersection.Item2.Y - startInnerOuterCorner.Y, 2))
+            Point exitOuterInnerIntersection;
+            if (Math.Pow(exitOuterInnerIntersections.Item1.X - startInnerOuterCorner.X, 2) + Math.Pow(exitOuterInnerIntersections.Item1.Y - startInnerOuterCorner.Y, 2) <
+                Math.Pow(exitOuterInnerIntersections.Item2.X - startInnerOuterCorner.X, 2) + Math.Pow(exitOuterInnerIntersections.Item2.Y - startInnerOuterCorner.Y, 2))
             {
-                exitOuterInnerIntersection2 = exitOuterInnerIntersection.Item1;
+                exitOuterInnerIntersection = exitOuterInnerIntersections.Item1;
             }
             else
-                exitOuterInnerIntersection2 = exitOuterInnerIntersection.Item2;
+                exitOuterInnerIntersection = exitOuterInnerIntersections.Item2;
 
             // If the start-side crossing is no farther from the end corner than the end-side
             // crossing, the two chords cross before reaching the inner circle. An inner arc
             // between them would run backwards, so the same fallback is used.
-            if (Math.Pow(exitOuterInnerIntersection2.X - startOuterInnerCorner.X, 2) + Math.Pow(exitOuterInnerIntersection2.Y - startOuterInnerCorner.Y, 2) <=
+            if (Math.Pow(exitOuterInnerIntersection.X - startOuterInnerCorner.X, 2) + Math.Pow(exitOuterInnerIntersection.Y - startOuterInnerCorner.Y, 2) <=
                 Math.Pow(exitInnerInnerIntersection.X - startOuterInnerCorner.X, 2) + Math.Pow(exitInnerInnerIntersection.Y - startOuterInnerCorner.Y, 2))
             {
                 pf.StartPoint = new Point(
-                    startCosBeforeOversweep * outerRadius + centerX,
-                    startSinBeforeOversweep * outerRadius + centerY);
+                    startCos * outerRadius + centerX,
+                    startSin * outerRadius + centerY);
 
                 pf.Segments.Add(outerArcSeg);
 
                 LineSegment l = new LineSegment()
                 {
                     Point = new Point(
-                        startCosBeforeOversweep * outerRadius + centerX,
-                        startSinBeforeOversweep * outerRadius + centerY)
+                        startCos * outerRadius + centerX,
+                        startSin * outerRadius + centerY)
                 };
                 pf.Segments.Add(l);
 
@@ -369,7 +369,7 @@ namespace Infragistics.Controls.Gauges
             }
             pf.Segments.Add(startOuterOuterCornerSeg);
             pf.Segments.Add(outerArcSeg);
-            pf.Segments.Add(innerArcSeg);
+            pf.Segments.Add(endOuterOuterCornerSeg);
 
 
 
@@ -380,28 +380,28 @@ namespace Infragistics.Controls.Gauges
             pf.Segments.Add(l1);
 
             double startAngle = GeometryUtil.GetAngleTo(new Point(centerX, centerY), exitInnerInnerIntersection);
-            double endAngle = GeometryUtil.GetAngleTo(new Point(centerX, centerY), exitOuterInnerIntersection2);
+            double endAngle = GeometryUtil.GetAngleTo(new Point(centerX, centerY), exitOuterInnerIntersection);
 
             // The sweep is normalized to be non-negative so that the large-arc test below measures
             // the clockwise span from the end-side crossing to the start-side crossing.
             while (endAngle < startAngle)
                 endAngle += Math.PI * 2;
 
-            ArcSegment innerArcSeg2 = new ArcSegment()
+            ArcSegment innerArcSeg = new ArcSegment()
             {
-                Point = exitOuterInnerIntersection2,
+                Point = exitOuterInnerIntersection,
                 IsLargeArc = endAngle - startAngle > Math.PI,
                 SweepDirection = Portable.Graphics.Media.SweepDirection.Clockwise,
                 Size = new Size(innerRadius, innerRadius)
             };
 
-            pf.Segments.Add(innerArcSeg2);
+            pf.Segments.Add(innerArcSeg);
 
             LineSegment l3 = new LineSegment()
             {
                 Point = new Point(
-                    startCosBeforeOversweep * outerMinOuterCorner + centerX,
-                    startSinBeforeOversweep * outerMinOuterCorner + centerY)
+                    startCos * outerMinOuterCorner + centerX,
+                    startSin * outerMinOuterCorner + centerY)
             };
             // This joins back to the figure's start point. The closed figure then finishes the
             // outline.
