@@ -90,7 +90,7 @@ namespace Infragistics.Controls.Gauges
                 nextEnd = next[next.Length - 1];
             }
 
-            bool skipPrev = prev.Length > next.Length;
+            bool prevIsLonger = prev.Length > next.Length;
             int i = 0;
 
             for (i = 0; i < sharedLength; i++)
@@ -102,7 +102,7 @@ namespace Infragistics.Controls.Gauges
                 double p1;
                 double p2;
 
-                if (skipPrev)
+                if (prevIsLonger)
                 {
                     p1 = prev[i];
                     p2 = nextEnd;
@@ -141,7 +141,7 @@ namespace Infragistics.Controls.Gauges
                 nextEnd = next[next.Length - 1];
             }
 
-            bool skipPrev = prev.Length > next.Length;
+            bool prevIsLonger = prev.Length > next.Length;
             int i = 0;
 
             for (i = 0; i < sharedLength; i++)
@@ -154,7 +154,7 @@ namespace Infragistics.Controls.Gauges
                 string p1;
                 string p2;
 
-                if (skipPrev)
+                if (prevIsLonger)
                 {
                     p1 = prev[i];
                     p2 = nextEnd;
