@@ -470,7 +470,7 @@ namespace Infragistics.Controls.Gauges
         /// Default 0.05. PrepareScale uses it for a range's start and end inner extents wherever
         /// the range's own value is NaN, so each per-range value overrides it independently.
         /// </summary>
-        public static readonly DependencyProperty RangeInnerExtentProperty = DependencyProperty.Register(RangeInnerExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)0.05, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(RangeInnerExtentPropertyName, e.OldValue, e.NewValue)));
+        public static readonly DependencyProperty RangeInnerExtentProperty = DependencyProperty.Register(RangeInnerExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(0.05, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(RangeInnerExtentPropertyName, e.OldValue, e.NewValue)));
 
         /// <summary>
         /// Gets or sets the position of the inner edges of the scale along the gauge.
@@ -499,7 +499,7 @@ namespace Infragistics.Controls.Gauges
         /// ScaleStartExtent or ScaleEndExtent is NaN, RenderScale clears the scale path instead of
         /// drawing it.
         /// </summary>
-        public static readonly DependencyProperty ScaleInnerExtentProperty = DependencyProperty.Register(ScaleInnerExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)0.05, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(ScaleInnerExtentPropertyName, e.OldValue, e.NewValue)));
+        public static readonly DependencyProperty ScaleInnerExtentProperty = DependencyProperty.Register(ScaleInnerExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(0.05, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(ScaleInnerExtentPropertyName, e.OldValue, e.NewValue)));
 
         /// <summary>
         /// Gets or sets the position of the outer edges of the ranges along the gauge.
@@ -527,7 +527,7 @@ namespace Infragistics.Controls.Gauges
         /// Default 0.65. It is the fallback for each range's start and end outer extents, in the
         /// same way RangeInnerExtent is for the inner ones.
         /// </summary>
-        public static readonly DependencyProperty RangeOuterExtentProperty = DependencyProperty.Register(RangeOuterExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)0.65, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(RangeOuterExtentPropertyName, e.OldValue, e.NewValue)));
+        public static readonly DependencyProperty RangeOuterExtentProperty = DependencyProperty.Register(RangeOuterExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(0.65, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(RangeOuterExtentPropertyName, e.OldValue, e.NewValue)));
 
         /// <summary>
         /// Gets or sets the position of the outer edges of the scale along the gauge.
@@ -555,7 +555,7 @@ namespace Infragistics.Controls.Gauges
         /// Default 0.65. A change only marks the gauge dirty; the value reaches the screen through
         /// the next PrepareScale, which stores it in the frame that RenderScale reads.
         /// </summary>
-        public static readonly DependencyProperty ScaleOuterExtentProperty = DependencyProperty.Register(ScaleOuterExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)0.65, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(ScaleOuterExtentPropertyName, ev.OldValue, ev.NewValue)));
+        public static readonly DependencyProperty ScaleOuterExtentProperty = DependencyProperty.Register(ScaleOuterExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(0.65, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(ScaleOuterExtentPropertyName, ev.OldValue, ev.NewValue)));
 
         /// <summary>
         /// Gets or sets the position of the innermost extent of the needle.
@@ -862,7 +862,7 @@ namespace Infragistics.Controls.Gauges
         /// interval 10 and an offset of 5, ticks land on 5, 15 and so on up to 95, since the next
         /// step, 105, passes the maximum.
         /// </summary>
-        public static readonly DependencyProperty TicksPostInitialProperty = DependencyProperty.Register(TicksPostInitialPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)0.0, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(TicksPostInitialPropertyName, e.OldValue, e.NewValue)));
+        public static readonly DependencyProperty TicksPostInitialProperty = DependencyProperty.Register(TicksPostInitialPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(0.0, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(TicksPostInitialPropertyName, e.OldValue, e.NewValue)));
 
         /// <summary>
         /// Gets or sets the interval, in logical units, between data points that shouldn't display a tick mark.
@@ -890,7 +890,7 @@ namespace Infragistics.Controls.Gauges
         /// Default 0. Lowers the last allowed tick value below ActualMaximumValue: with 0 to 100,
         /// interval 10 and 15 here, the bound is 85, so ticks stop at 80.
         /// </summary>
-        public static readonly DependencyProperty TicksPreTerminalProperty = DependencyProperty.Register(TicksPreTerminalPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)0.0, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(TicksPreTerminalPropertyName, e.OldValue, e.NewValue)));
+        public static readonly DependencyProperty TicksPreTerminalProperty = DependencyProperty.Register(TicksPreTerminalPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(0.0, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(TicksPreTerminalPropertyName, e.OldValue, e.NewValue)));
 
         /// <summary>
         /// Gets or sets the interval, in logical units, at which data points will be labeled.
@@ -1054,7 +1054,7 @@ namespace Infragistics.Controls.Gauges
         /// end), so with breadth 100 the defaults 0.05 and 0.65 draw a line from y 95 up to y 35.
         /// Vertical ticks run from the scale viewport's left edge plus breadth × each extent.
         /// </summary>
-        public static readonly DependencyProperty TickStartExtentProperty = DependencyProperty.Register(TickStartExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)0.05, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(TickStartExtentPropertyName, ev.OldValue, ev.NewValue)));
+        public static readonly DependencyProperty TickStartExtentProperty = DependencyProperty.Register(TickStartExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(0.05, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(TickStartExtentPropertyName, ev.OldValue, ev.NewValue)));
 
         /// <summary>
         /// Gets or sets the ending edge of the major tickmarks.
@@ -1082,7 +1082,7 @@ namespace Infragistics.Controls.Gauges
         /// Default 0.65. It sets the other end of every major tick line, in the same units as
         /// TickStartExtent.
         /// </summary>
-        public static readonly DependencyProperty TickEndExtentProperty = DependencyProperty.Register(TickEndExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)0.65, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(TickEndExtentPropertyName, ev.OldValue, ev.NewValue)));
+        public static readonly DependencyProperty TickEndExtentProperty = DependencyProperty.Register(TickEndExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(0.65, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(TickEndExtentPropertyName, ev.OldValue, ev.NewValue)));
 
         /// <summary>
         /// Gets or sets the stroke thickness of the major tickmarks.
@@ -1129,7 +1129,7 @@ namespace Infragistics.Controls.Gauges
         /// the brush change and the gauge is also marked dirty. RenderTicks assigns it as the
         /// stroke of every major tick.
         /// </summary>
-        public static readonly DependencyProperty TickBrushProperty = DependencyProperty.Register(TickBrushPropertyName, typeof(Brush), typeof(XamLinearGauge), new PropertyMetadata((Brush)null, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(TickBrushPropertyName, e.OldValue, e.NewValue)));
+        public static readonly DependencyProperty TickBrushProperty = DependencyProperty.Register(TickBrushPropertyName, typeof(Brush), typeof(XamLinearGauge), new PropertyMetadata(null, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(TickBrushPropertyName, e.OldValue, e.NewValue)));
 
         /// <summary>
         /// Gets or sets the brush used for painting all labels on the gauge.
@@ -1257,7 +1257,7 @@ namespace Infragistics.Controls.Gauges
         /// Default 0.05. It places the start of each minor tick with the same formulas that
         /// TickStartExtent uses for major ticks.
         /// </summary>
-        public static readonly DependencyProperty MinorTickStartExtentProperty = DependencyProperty.Register(MinorTickStartExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)0.05, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(MinorTickStartExtentPropertyName, ev.OldValue, ev.NewValue)));
+        public static readonly DependencyProperty MinorTickStartExtentProperty = DependencyProperty.Register(MinorTickStartExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(0.05, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(MinorTickStartExtentPropertyName, ev.OldValue, ev.NewValue)));
 
         /// <summary>
         /// Gets or sets the ending edge of the minor tickmarks.
@@ -1285,7 +1285,7 @@ namespace Infragistics.Controls.Gauges
         /// Default 0.35, shorter than the 0.65 major-tick default, so minor ticks cover less of the
         /// breadth.
         /// </summary>
-        public static readonly DependencyProperty MinorTickEndExtentProperty = DependencyProperty.Register(MinorTickEndExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)0.35, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(MinorTickEndExtentPropertyName, ev.OldValue, ev.NewValue)));
+        public static readonly DependencyProperty MinorTickEndExtentProperty = DependencyProperty.Register(MinorTickEndExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(0.35, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(MinorTickEndExtentPropertyName, ev.OldValue, ev.NewValue)));
 
         /// <summary>
         /// Gets or sets the stroke thickness of the minor tickmarks.
@@ -1308,7 +1308,7 @@ namespace Infragistics.Controls.Gauges
         /// Default 1. PrepareScale copies it into the frame, and RenderTicks applies it to every
         /// minor tick path.
         /// </summary>
-        public static readonly DependencyProperty MinorTickStrokeThicknessProperty = DependencyProperty.Register(MinorTickStrokeThicknessPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)1.0, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(MinorTickStrokeThicknessPropertyName, ev.OldValue, ev.NewValue)));
+        public static readonly DependencyProperty MinorTickStrokeThicknessProperty = DependencyProperty.Register(MinorTickStrokeThicknessPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(1.0, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(MinorTickStrokeThicknessPropertyName, ev.OldValue, ev.NewValue)));
 
         /// <summary>
         /// Gets or sets the brush used for painting the minor tick marks.
@@ -1330,7 +1330,7 @@ namespace Infragistics.Controls.Gauges
         /// Default null. It is forwarded to the view as a brush change and used as the stroke of
         /// each minor tick.
         /// </summary>
-        public static readonly DependencyProperty MinorTickBrushProperty = DependencyProperty.Register(MinorTickBrushPropertyName, typeof(Brush), typeof(XamLinearGauge), new PropertyMetadata((Brush)null, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(MinorTickBrushPropertyName, e.OldValue, e.NewValue)));
+        public static readonly DependencyProperty MinorTickBrushProperty = DependencyProperty.Register(MinorTickBrushPropertyName, typeof(Brush), typeof(XamLinearGauge), new PropertyMetadata(null, (o, e) => ((XamLinearGauge)o).OnPropertyChanged(MinorTickBrushPropertyName, e.OldValue, e.NewValue)));
 
         /// <summary>
         /// Gets or sets a Boolean value that indicates whether the values are inverted so, for example,
@@ -1513,7 +1513,7 @@ namespace Infragistics.Controls.Gauges
         /// × (end − start), so a 400-pixel-wide horizontal gauge with 0.05 and 0.95 gets a
         /// 360-pixel scale that begins 20 pixels in.
         /// </summary>
-        public static readonly DependencyProperty ScaleStartExtentProperty = DependencyProperty.Register(ScaleStartExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)0.05, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(ScaleStartExtentPropertyName, ev.OldValue, ev.NewValue)));
+        public static readonly DependencyProperty ScaleStartExtentProperty = DependencyProperty.Register(ScaleStartExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(0.05, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(ScaleStartExtentPropertyName, ev.OldValue, ev.NewValue)));
 
         /// <summary>
         /// Gets or sets the ending edge of the scale.
@@ -1541,7 +1541,7 @@ namespace Infragistics.Controls.Gauges
         /// Default 0.95. If it is smaller than ScaleStartExtent, ScaleLength becomes negative, and
         /// the scaler receives an end position before its start position.
         /// </summary>
-        public static readonly DependencyProperty ScaleEndExtentProperty = DependencyProperty.Register(ScaleEndExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)0.95, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(ScaleEndExtentPropertyName, ev.OldValue, ev.NewValue)));
+        public static readonly DependencyProperty ScaleEndExtentProperty = DependencyProperty.Register(ScaleEndExtentPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(0.95, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(ScaleEndExtentPropertyName, ev.OldValue, ev.NewValue)));
 
         /// <summary>
         /// Gets or sets the brush used for painting the scale.
@@ -1608,7 +1608,7 @@ namespace Infragistics.Controls.Gauges
         /// <summary>
         /// Default 1. RenderScale reads it directly for the scale path's stroke thickness.
         /// </summary>
-        public static readonly DependencyProperty ScaleStrokeThicknessProperty = DependencyProperty.Register(ScaleStrokeThicknessPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata((double)1.0, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(ScaleStrokeThicknessPropertyName, ev.OldValue, ev.NewValue)));
+        public static readonly DependencyProperty ScaleStrokeThicknessProperty = DependencyProperty.Register(ScaleStrokeThicknessPropertyName, typeof(double), typeof(XamLinearGauge), new PropertyMetadata(1.0, (o, ev) => ((XamLinearGauge)o).OnPropertyChanged(ScaleStrokeThicknessPropertyName, ev.OldValue, ev.NewValue)));
 
         /// <summary>
         /// Gets or sets a value indicating whether the viewport used for the backing of the gauge also includes the scale.
