@@ -3190,8 +3190,8 @@ namespace Infragistics.Controls.Gauges
 
             double[] labelLocations = currentScale.LabelValues;
             string[] labels = currentScale.Labels;
-            double[] labelWidths = currentScale.LabelXOffsets;
-            double[] labelHeights = currentScale.LabelYOffsets;
+            double[] labelXOffsets = currentScale.LabelXOffsets;
+            double[] labelYOffsets = currentScale.LabelYOffsets;
 
             var labelWidthMeasures = currentScale.LabelWidths;
             var labelHeightMeasures = currentScale.LabelHeights;
@@ -3239,8 +3239,8 @@ namespace Infragistics.Controls.Gauges
 
                 double sizex = labelWidthMeasures[i];
                 double sizey = labelHeightMeasures[i];
-                double offsetx = labelWidths[i];
-                double offsety = labelHeights[i];
+                double offsetx = labelXOffsets[i];
+                double offsety = labelYOffsets[i];
 
                 this.View.PositionLabel(control, x1 + offsetx, y1 + offsety);
 
