@@ -3378,16 +3378,15 @@ namespace Infragistics.Controls.Gauges
             // Horizontal geometry gets the breadth, the needle's pixel position and 0. Vertical
             // geometry gets the breadth, the scale viewport's left edge and the position flipped
             // against the viewport length, for example 300 − 60 = 240.
-            var param1 = breadth;
-            var param2 = needleFrame.NeedleValue;
-            var param3 = 0.0;
+            var x = needleFrame.NeedleValue;
+            var y = 0.0;
 
             if (this.Orientation == LinearScaleOrientation.Vertical)
             {
-                param2 = this.ScaleViewport.Left;
-                param3 = length - needleFrame.NeedleValue;
+                x = this.ScaleViewport.Left;
+                y = length - needleFrame.NeedleValue;
             }
-            needle.Data = needleFrame.GetPathGeometry(param1, param2, param3);
+            needle.Data = needleFrame.GetPathGeometry(breadth, x, y);
             needle.Fill = needleFrame.NeedleBrush;
             needle.Stroke = needleFrame.NeedleOutline;
             needle.StrokeThickness = needleFrame.NeedleStrokeThickness;
