@@ -2969,8 +2969,7 @@ namespace Infragistics.Controls.Gauges
             var next = (LinearGaugeScaleFrame)this.NextFrame.ScaleFrame;
             var scaler = this.Scaler;
 
-            var needleValue = scaler.Scale(value);
-            PrepareNeedleFrame(needleValue, next, isHighlighting, false);
+            PrepareNeedleFrame(scaler.Scale(value), next, isHighlighting, false);
 
             var highlightValue = this.HighlightValue;
             // The highlight needle is prepared at HighlightValue only in highlighting states. In
@@ -3286,8 +3285,7 @@ namespace Infragistics.Controls.Gauges
             {
                 // The scale band gets the scale length, while the ranges below get the full
                 // viewport length; range positions were already converted to pixels by the scaler.
-                double tLength = this.ScaleLength();
-                scale.Data = currentScale.GetPathGeometry(startPoint, breadth, tLength, this.Orientation);
+                scale.Data = currentScale.GetPathGeometry(startPoint, breadth, this.ScaleLength(), this.Orientation);
                 // Fill, outline and thickness come straight from the properties, not from the
                 // frame.
                 scale.Fill = this.ScaleBrush;
@@ -3323,8 +3321,7 @@ namespace Infragistics.Controls.Gauges
             double breadth = this.Orientation == LinearScaleOrientation.Horizontal ? viewport.Height : viewport.Width;
             double length = this.Orientation == LinearScaleOrientation.Horizontal ? viewport.Width : viewport.Height;
 
-            PathGeometry geometry = linearFrame.GetPathGeometry(breadth, length, this.Orientation);
-            backing.Data = geometry;
+            backing.Data = linearFrame.GetPathGeometry(breadth, length, this.Orientation);
             backing.Fill = linearFrame.Brush;
             backing.Stroke = linearFrame.Outline;
             backing.StrokeThickness = linearFrame.StrokeThickness;
@@ -4272,9 +4269,7 @@ namespace Infragistics.Controls.Gauges
                 // cached.
                 PathVisualData pathVisualData = new PathVisualData("range", this._displayedRanges[i]);
 
-                GetPointsSettings gps = new GetPointsSettings();
-
-                List<List<PointData>> coords =  pathVisualData.GetPoints(gps);
+                List<List<PointData>> coords =  pathVisualData.GetPoints(new GetPointsSettings());
                 if (coords.Count > 0 && PolygonUtil.PolygonContainsPoint(ToPointList(coords[0]), point))
                 {
                     View.ShowTooltip(point, data, i, "range"); 
