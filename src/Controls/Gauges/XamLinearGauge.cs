@@ -2376,7 +2376,7 @@ namespace Infragistics.Controls.Gauges
                 return false;
 
             // Do not layout if the view is not ready.
-            if (false == this.View.Ready())
+            if (!this.View.Ready())
                 return false;
 
             return true;
