@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Infragistics.Portable;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.Input;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Components.UI.Controls;
 using Infragistics.Portable.Graphics.Media;
