@@ -515,9 +515,9 @@ namespace Infragistics.Win.DataVisualization
 				set
                 {
 					// The whole font value is rebuilt from the current one with the new family.
-					// 12.0 and DEFAULT_FONT_STYLE are the same fallback values the FontSize and
+					// DEFAULT_FONT_SIZE and DEFAULT_FONT_STYLE are the same fallback values the FontSize and
 					// FontStyle getters use.
-					this.Implementation.Font = APIConverters.SetFontFamily(this.Implementation.Font, value, 12.0, DEFAULT_FONT_STYLE);
+					this.Implementation.Font = APIConverters.SetFontFamily(this.Implementation.Font, value, DEFAULT_FONT_SIZE, DEFAULT_FONT_STYLE);
                 }
             }
 
@@ -553,9 +553,9 @@ namespace Infragistics.Win.DataVisualization
             {
 				get
                 {
-					// 12.0 is the size reported when the implementation's font gives none.
+					// DEFAULT_FONT_SIZE is the size reported when the implementation's font gives none.
 					// ShouldSerializeFontSize and ResetFontSize use the same number.
-					return APIConverters.GetFontSize(this.Implementation.Font, 12.0);
+					return APIConverters.GetFontSize(this.Implementation.Font, DEFAULT_FONT_SIZE);
                 }
 
 				set
@@ -574,7 +574,7 @@ namespace Infragistics.Win.DataVisualization
             protected bool ShouldSerializeFontSize()
             {
                 // This is an exact double comparison. 12.0 is not persisted, but 12.000001 is.
-                return (this.FontSize != 12.0);
+                return (this.FontSize != DEFAULT_FONT_SIZE);
             }
 
             /// <summary>
@@ -583,7 +583,7 @@ namespace Infragistics.Win.DataVisualization
             [EditorBrowsable(EditorBrowsableState.Advanced)]
             public void ResetFontSize()
             {
-                this.FontSize = 12.0;
+                this.FontSize = DEFAULT_FONT_SIZE;
             }
 
             #endregion // FontSize
@@ -601,9 +601,9 @@ namespace Infragistics.Win.DataVisualization
                 }
                 set
                 {
-					// The style is replaced in the rebuilt font, with DEFAULT_FONT_FAMILY and 12.0
+					// The style is replaced in the rebuilt font, with DEFAULT_FONT_FAMILY and DEFAULT_FONT_SIZE
 					// as the other fallback parts.
-					this.Implementation.Font = APIConverters.SetFontStyle(this.Implementation.Font, value, DEFAULT_FONT_FAMILY, 12.0);
+					this.Implementation.Font = APIConverters.SetFontStyle(this.Implementation.Font, value, DEFAULT_FONT_FAMILY, DEFAULT_FONT_SIZE);
                 }
             }
 
