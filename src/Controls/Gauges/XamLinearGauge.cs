@@ -8,7 +8,6 @@ using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Gauges.VisualData;
 using Infragistics.Portable.Runtime;
-using LinearGaugeVisualData = Infragistics.Portable.Gauges.VisualData.LinearGaugeVisualData;
 using Infragistics.Portable.VisualData;
 using System.ComponentModel;
 using System.Collections.Specialized;
