@@ -283,9 +283,9 @@ namespace Infragistics.Controls.Gauges
             // The oversweep is converted from degrees to radians and clamped at zero. For example,
             // 5° becomes about 0.0873 rad.
             double overSweep = overSweepDeg * Math.PI / 180.0;
-            if (overSweep < (double)0.0)
+            if (overSweep < 0.0)
             {
-                overSweep = (double)0;
+                overSweep = 0.0;
             }
             frame.ScaleFrame.ScaleOversweep = overSweep;
 
@@ -431,9 +431,9 @@ namespace Infragistics.Controls.Gauges
             backingFrame.CornerRadius = cornerRadius;
             double overSweepDeg = this.BackingOversweep;
             double overSweep = overSweepDeg * Math.PI / 180.0;
-            if (overSweep < (double)0.0)
+            if (overSweep < 0.0)
             {
-                overSweep = (double)0;
+                overSweep = 0.0;
             }
             // This is the gap left uncovered by the scale sweep. If the oversweep on each side
             // would not fit into it, the backing is drawn as a full circle instead of an arc. For
@@ -441,8 +441,8 @@ namespace Infragistics.Controls.Gauges
             double actualAngle = 2 * Math.PI - (backingEndAngle - backingStartAngle);
             if (actualAngle < 2 * overSweep)
             {
-                backingFrame.Oversweep = (double)0;
-                backingFrame.CornerRadius = (double)0;
+                backingFrame.Oversweep = 0.0;
+                backingFrame.CornerRadius = 0.0;
                 backingFrame.StartAngle = 0.0;
                 backingFrame.EndAngle = 0.0;
                 backingFrame.InnerExtent = 0.0;
