@@ -60,7 +60,7 @@ namespace Infragistics.Controls.Gauges
             scaleStartExtent = Math.Max(0.0, scaleStartExtent);
             scaleEndExtent = Math.Max(0.0, scaleEndExtent);
 
-            bool useOvershweepCap = true;
+            bool useOversweepCap = true;
 
             // The oversweep is capped with straight cuts unless the oversweep shape is circular,
             // or is left at Auto on a circular backing. In those cases the band is just
@@ -68,7 +68,7 @@ namespace Infragistics.Controls.Gauges
             if (this.ScaleOversweepShape == RadialGaugeScaleOversweepShape.Circular
                 || (this.ScaleOversweepShape == RadialGaugeScaleOversweepShape.Auto && this.BackingShape == RadialGaugeBackingShape.Circular))
             {
-                useOvershweepCap = false;
+                useOversweepCap = false;
             }
 
 
@@ -122,7 +122,7 @@ namespace Infragistics.Controls.Gauges
             bool is360Sweep = isSwept360;
 
             //do end cap if we already haven't decided there is 360 sweep
-            if (scaleOversweep != 0 && !is360Sweep && useOvershweepCap)
+            if (scaleOversweep != 0 && !is360Sweep && useOversweepCap)
             {
                 //premultiply sin and cos so they only need to be calculated 4 times instead of 8 times
                 double startScaleOverCos = Math.Cos(scaleStartOver);
@@ -142,35 +142,35 @@ namespace Infragistics.Controls.Gauges
                 // the edge at the unwidened start angle. The point is taken at x = gaugeCenterX.
                 // If that edge is vertical, the point (startInnerX, startOuterY) is kept instead,
                 // which lies on the vertical line through the inner corner.
-                double slope = startOuterY;
-                double yIntercept = startInnerX;
+                double capPointY = startOuterY;
+                double capPointX = startInnerX;
 
                 if (startOverInnerX - startOverOuterX != 0)
                 {
-                    yIntercept = gaugeCenterX;
-                    slope = (startOverInnerY - startOverOuterY) / (startOverInnerX - startOverOuterX) * (gaugeCenterX - startInnerX) + startInnerY;
+                    capPointX = gaugeCenterX;
+                    capPointY = (startOverInnerY - startOverOuterY) / (startOverInnerX - startOverOuterX) * (gaugeCenterX - startInnerX) + startInnerY;
                 }
 
                 // The cap line is intersected with the outer circle, radius * scaleStartExtent.
                 // The hit nearest the inner corner becomes the capped outer end.
                 Tuple<Point, Point> startIntersections = GeometryUtil.GetCircleIntersection(
-                        new Point(yIntercept, slope),
+                        new Point(capPointX, capPointY),
                         new Point(startInnerX, startInnerY),
                         new Point(gaugeCenterX, gaugeCenterY),
                         radius * scaleStartExtent
                     );
 
-                slope = endOuterY;
-                yIntercept = endInnerX;
+                capPointY = endOuterY;
+                capPointX = endInnerX;
 
                 if (endOverInnerX - endOverOuterX != 0)
                 {
-                    yIntercept = gaugeCenterX;
-                    slope = (endOverInnerY - endOverOuterY) / (endOverInnerX - endOverOuterX) * (gaugeCenterX - endInnerX) + endInnerY;
+                    capPointX = gaugeCenterX;
+                    capPointY = (endOverInnerY - endOverOuterY) / (endOverInnerX - endOverOuterX) * (gaugeCenterX - endInnerX) + endInnerY;
                 }
 
                 Tuple<Point, Point> endIntersections = GeometryUtil.GetCircleIntersection(
-                        new Point(yIntercept, slope),
+                        new Point(capPointX, capPointY),
                         new Point(endInnerX, endInnerY),
                         new Point(gaugeCenterX, gaugeCenterY),
                         radius * scaleStartExtent
