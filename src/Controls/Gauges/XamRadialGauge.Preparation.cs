@@ -82,25 +82,24 @@ namespace Infragistics.Controls.Gauges
             // A start and end angle that coincide after normalizing means the scale sweeps a full
             // circle, so the first and last labels land on the same spot. Only in that case are
             // the duplicate-label omission rules applied.
-            bool startAtZero = Math.Abs(endAngle - startAngle) < 0.0001;
-            // The names cross over on purpose. OmitFirst and OmitBoth suppress the label at the
-            // minimum value, and OmitLast and OmitBoth suppress the label at the maximum value, as
-            // the two checks inside the loop show.
-            bool shouldOmitLast = this.DuplicateLabelOmissionStrategy == RadialGaugeDuplicateLabelOmissionStrategy.OmitFirst
+            bool isFullCircle = Math.Abs(endAngle - startAngle) < 0.0001;
+            // OmitFirst and OmitBoth suppress the label at the minimum value, and OmitLast and
+            // OmitBoth suppress the label at the maximum value.
+            bool omitMinimumLabel = this.DuplicateLabelOmissionStrategy == RadialGaugeDuplicateLabelOmissionStrategy.OmitFirst
                 || this.DuplicateLabelOmissionStrategy == RadialGaugeDuplicateLabelOmissionStrategy.OmitBoth;
-            bool shouldOmitFirst = this.DuplicateLabelOmissionStrategy == RadialGaugeDuplicateLabelOmissionStrategy.OmitLast
+            bool omitMaximumLabel = this.DuplicateLabelOmissionStrategy == RadialGaugeDuplicateLabelOmissionStrategy.OmitLast
                 || this.DuplicateLabelOmissionStrategy == RadialGaugeDuplicateLabelOmissionStrategy.OmitBoth;
             // ValueCloseEnough keeps the maximum label even when repeated floating-point addition
             // overshoots it slightly. For example, 0 stepped by 0.1 may reach 1.0000000000000002
             // instead of 1.
             for (double i = this.ActualMinimumValue; i <= this.ActualMaximumValue || ValueCloseEnough(i, this.ActualMaximumValue, labelInterval); i += labelInterval)
             {
-                if ((startAtZero && ValueCloseEnough(i, this.ActualMinimumValue, labelInterval)) && shouldOmitLast)
+                if ((isFullCircle && ValueCloseEnough(i, this.ActualMinimumValue, labelInterval)) && omitMinimumLabel)
                 {
                     continue;
                 }
 
-                if ((startAtZero && ValueCloseEnough(i, this.ActualMaximumValue, labelInterval)) && shouldOmitFirst)
+                if ((isFullCircle && ValueCloseEnough(i, this.ActualMaximumValue, labelInterval)) && omitMaximumLabel)
                 {
                     continue;
                 }
