@@ -38,8 +38,6 @@ namespace Infragistics.Controls.Gauges
                 this.OpticalScalingRatio = 1.0;
             }
 
-            var availViewport = this.Viewport;
-
             // scale stuff
             RadialGaugeScaler s = this.Scaler;
             double interval = this.SanitizeScaleSetting(this.Interval);

@@ -27,8 +27,6 @@ namespace Infragistics.Controls.Gauges
             double[] labelAngles = scaleFrame.LabelAngles;
             double[] labelXOffsets = scaleFrame.LabelXOffsets;
             double[] labelYOffsets = scaleFrame.LabelYOffsets;
-            double[] labelWidths = scaleFrame.LabelWidths;
-            double[] labelHeights = scaleFrame.LabelHeights;
             double labelExtent = scaleFrame.LabelExtent;
             FontInfo[] labelFonts = scaleFrame.LabelFonts;
             Brush[] labelBrushes = scaleFrame.LabelBrushes;
@@ -421,8 +419,6 @@ namespace Infragistics.Controls.Gauges
                 }
                 this.View.SetTextBrush(tickLabel, labelBrushes[i]);
                 this.View.SetTextFont(tickLabel, labelFonts[i]);
-                double w = labelWidths[i];
-                double h = labelHeights[i];
                 double xOffset = labelXOffsets[i];
                 double yOffset = labelYOffsets[i];
 
