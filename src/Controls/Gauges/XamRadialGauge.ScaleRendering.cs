@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Components.UI.Collections;
 using Infragistics.Portable.Gauges;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable;
