@@ -435,8 +435,8 @@ namespace Infragistics.Controls.Gauges
             // This is the gap left uncovered by the scale sweep. If the oversweep on each side
             // would not fit into it, the backing is drawn as a full circle instead of an arc. For
             // example, a 270° sweep leaves a 90° gap.
-            double actualAngle = 2 * Math.PI - (backingEndAngle - backingStartAngle);
-            if (actualAngle < 2 * overSweep)
+            double gapAngle = 2 * Math.PI - (backingEndAngle - backingStartAngle);
+            if (gapAngle < 2 * overSweep)
             {
                 backingFrame.Oversweep = 0.0;
                 backingFrame.CornerRadius = 0.0;
