@@ -4396,7 +4396,7 @@ namespace Infragistics.Win.DataVisualization
             AlignRadialGaugeLabelHandler handler = this._alignHighlightLabel;
 
             if (handler != null)
-                handler((object)this, e);
+                handler(this, e);
         }
 
 		/// <summary>
@@ -4449,7 +4449,7 @@ namespace Infragistics.Win.DataVisualization
             AlignRadialGaugeLabelHandler handler = this._alignLabel;
 
             if (handler != null)
-                handler((object)this, e);
+                handler(this, e);
         }
 
 		/// <summary>
@@ -4500,7 +4500,7 @@ namespace Infragistics.Win.DataVisualization
             AlignRadialGaugeLabelHandler handler = this._alignSubtitle;
 
             if (handler != null)
-                handler((object)this, e);
+                handler(this, e);
         }
 
 		/// <summary>
@@ -4551,7 +4551,7 @@ namespace Infragistics.Win.DataVisualization
             AlignRadialGaugeLabelHandler handler = this._alignTitle;
 
             if (handler != null)
-                handler((object)this, e);
+                handler(this, e);
         }
 
 		/// <summary>
@@ -4603,7 +4603,7 @@ namespace Infragistics.Win.DataVisualization
             FormatRadialGaugeLabelHandler handler = this._formatHighlightLabel;
 
             if (handler != null)
-                handler((object)this, e);
+                handler(this, e);
         }
 
 		/// <summary>
@@ -4654,7 +4654,7 @@ namespace Infragistics.Win.DataVisualization
             FormatRadialGaugeLabelHandler handler = this._formatLabel;
 
             if (handler != null)
-                handler((object)this, e);
+                handler(this, e);
         }
 
 		/// <summary>
@@ -4705,7 +4705,7 @@ namespace Infragistics.Win.DataVisualization
             FormatRadialGaugeLabelHandler handler = this._formatSubtitle;
 
             if (handler != null)
-                handler((object)this, e);
+                handler(this, e);
         }
 
 		/// <summary>
@@ -4756,7 +4756,7 @@ namespace Infragistics.Win.DataVisualization
             FormatRadialGaugeLabelHandler handler = this._formatTitle;
 
             if (handler != null)
-                handler((object)this, e);
+                handler(this, e);
         }
 
 		/// <summary>
