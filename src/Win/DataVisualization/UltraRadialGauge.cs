@@ -1328,8 +1328,8 @@ namespace Infragistics.Win.DataVisualization
         /// <seealso cref="HighlightLabelDisplaysValue"/>
         protected bool ShouldSerializeHighlightLabelDisplaysValue()
         {
-            // Written as a comparison with false; only true is serialized.
-            return this.HighlightLabelDisplaysValue != false;
+            // Only true is serialized.
+            return this.HighlightLabelDisplaysValue;
         }
         #endregion //ShouldSerializeHighlightLabelDisplaysValue
         #endregion //HighlightLabelDisplaysValue
@@ -1504,7 +1504,7 @@ namespace Infragistics.Win.DataVisualization
         /// <seealso cref="HighlightLabelSnapsToNeedlePivot"/>
         protected bool ShouldSerializeHighlightLabelSnapsToNeedlePivot()
         {
-            return this.HighlightLabelSnapsToNeedlePivot != false;
+            return this.HighlightLabelSnapsToNeedlePivot;
         }
         #endregion //ShouldSerializeHighlightLabelSnapsToNeedlePivot
         #endregion //HighlightLabelSnapsToNeedlePivot
@@ -2804,7 +2804,7 @@ namespace Infragistics.Win.DataVisualization
         protected bool ShouldSerializeOpticalScalingEnabled()
         {
             // Only true is serialized.
-            return this.OpticalScalingEnabled != false;
+            return this.OpticalScalingEnabled;
         }
         #endregion //ShouldSerializeOpticalScalingEnabled
         #endregion //OpticalScalingEnabled
@@ -3244,7 +3244,7 @@ namespace Infragistics.Win.DataVisualization
         protected bool ShouldSerializeSubtitleDisplaysValue()
         {
             // Only true is serialized.
-            return this.SubtitleDisplaysValue != false;
+            return this.SubtitleDisplaysValue;
         }
         #endregion //ShouldSerializeSubtitleDisplaysValue
         #endregion //SubtitleDisplaysValue
@@ -3419,7 +3419,7 @@ namespace Infragistics.Win.DataVisualization
         protected bool ShouldSerializeSubtitleSnapsToNeedlePivot()
         {
             // Only true is serialized.
-            return this.SubtitleSnapsToNeedlePivot != false;
+            return this.SubtitleSnapsToNeedlePivot;
         }
         #endregion //ShouldSerializeSubtitleSnapsToNeedlePivot
         #endregion //SubtitleSnapsToNeedlePivot
@@ -3722,7 +3722,7 @@ namespace Infragistics.Win.DataVisualization
         protected bool ShouldSerializeTitleDisplaysValue()
         {
             // Only true is serialized.
-            return this.TitleDisplaysValue != false;
+            return this.TitleDisplaysValue;
         }
         #endregion //ShouldSerializeTitleDisplaysValue
         #endregion //TitleDisplaysValue
@@ -3897,7 +3897,7 @@ namespace Infragistics.Win.DataVisualization
         protected bool ShouldSerializeTitleSnapsToNeedlePivot()
         {
             // Only true is serialized.
-            return this.TitleSnapsToNeedlePivot != false;
+            return this.TitleSnapsToNeedlePivot;
         }
         #endregion //ShouldSerializeTitleSnapsToNeedlePivot
         #endregion //TitleSnapsToNeedlePivot
