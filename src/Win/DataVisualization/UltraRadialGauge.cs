@@ -39,9 +39,8 @@ namespace Infragistics.Win.DataVisualization
         private const string DEFAULT_FONT_FAMILY = "Verdana";
         private const FontStyle DEFAULT_FONT_STYLE = FontStyle.Regular;
 
-        // Union of the default font family, size and style
-        private const string DEFAULT_FONT = "FontFamily" + ";" + DEFAULT_FONT_FAMILY + ";" +
-                                            "FontSize" + ";" + "12";
+        // The default font family and size in the "name;value" form of the gauge's Font
+        private const string DEFAULT_FONT = "FontFamily;" + DEFAULT_FONT_FAMILY + ";FontSize;12";
         #endregion //Constants
 
         #region Members
@@ -1150,7 +1149,7 @@ namespace Infragistics.Win.DataVisualization
         [Editor("System.Drawing.Design.FontNameEditor, System.Drawing.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", typeof(System.Drawing.Design.UITypeEditor))]
         [TypeConverterAttribute(typeof(System.Drawing.FontConverter.FontNameConverter))]
         [LocalizedDescription("LD_UltraRadialGauge_P_FontFamily")]
-        public string FontFamily { get { return Infragistics.APIConverters.GetFontFamily(this.Implementation.Font, DEFAULT_FONT_FAMILY); } set { this.Implementation.Font = Infragistics.APIConverters.SetFontFamily(this.Implementation.Font, value, 12.0, DEFAULT_FONT_STYLE); } }
+        public string FontFamily { get { return Infragistics.APIConverters.GetFontFamily(this.Implementation.Font, DEFAULT_FONT_FAMILY); } set { this.Implementation.Font = Infragistics.APIConverters.SetFontFamily(this.Implementation.Font, value, DEFAULT_FONT_SIZE, DEFAULT_FONT_STYLE); } }
         #region ResetFontFamily
         /// <summary>
         ///   Resets the FontFamily property to its default value.</summary>
@@ -1179,7 +1178,7 @@ namespace Infragistics.Win.DataVisualization
         /// Gets or sets the font size for the font.
         /// </summary>
         [LocalizedDescription("LD_UltraRadialGauge_P_FontSize")]
-        public double FontSize { get { return Infragistics.APIConverters.GetFontSize(this.Implementation.Font, 12.0); } set { this.Implementation.Font = Infragistics.APIConverters.SetFontSize(this.Implementation.Font, value, DEFAULT_FONT_FAMILY, DEFAULT_FONT_STYLE); } }
+        public double FontSize { get { return Infragistics.APIConverters.GetFontSize(this.Implementation.Font, DEFAULT_FONT_SIZE); } set { this.Implementation.Font = Infragistics.APIConverters.SetFontSize(this.Implementation.Font, value, DEFAULT_FONT_FAMILY, DEFAULT_FONT_STYLE); } }
         #region ResetFontSize
         /// <summary>
         ///   Resets the FontSize property to its default value.</summary>
@@ -1187,7 +1186,7 @@ namespace Infragistics.Win.DataVisualization
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void ResetFontSize()
         {
-            this.FontSize = 12.0;
+            this.FontSize = DEFAULT_FONT_SIZE;
         }
         #endregion //ResetFontSize
         #region ShouldSerializeFontSize
@@ -1197,7 +1196,7 @@ namespace Infragistics.Win.DataVisualization
         protected bool ShouldSerializeFontSize()
         {
             // Plain != on doubles is fine here since the default is never NaN.
-            return this.FontSize != 12.0;
+            return this.FontSize != DEFAULT_FONT_SIZE;
         }
         #endregion //ShouldSerializeFontSize
         #endregion //FontSize
@@ -1207,7 +1206,7 @@ namespace Infragistics.Win.DataVisualization
         /// Gets or sets the font style for the font
         /// </summary>
         [LocalizedDescription("LD_UltraRadialGauge_P_FontStyle")]
-        public FontStyle FontStyle { get { return Infragistics.APIConverters.GetFontStyle(this.Implementation.Font, DEFAULT_FONT_STYLE); } set { this.Implementation.Font = Infragistics.APIConverters.SetFontStyle(this.Implementation.Font, value, DEFAULT_FONT_FAMILY, 12.0); } }
+        public FontStyle FontStyle { get { return Infragistics.APIConverters.GetFontStyle(this.Implementation.Font, DEFAULT_FONT_STYLE); } set { this.Implementation.Font = Infragistics.APIConverters.SetFontStyle(this.Implementation.Font, value, DEFAULT_FONT_FAMILY, DEFAULT_FONT_SIZE); } }
         #region ResetFontStyle
         /// <summary>
         ///   Resets the FontStyle property to its default value.</summary>
