@@ -829,8 +829,7 @@ namespace Infragistics.Win.DataVisualization
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void ResetBackingInnerExtent()
         {
-            // Must match the literal in ShouldSerializeBackingInnerExtent.
-            this.BackingInnerExtent = 0.12;
+            this.BackingInnerExtent = XamRadialGauge.BackingInnerExtentDefaultValue;
         }
         #endregion //ResetBackingInnerExtent
         #region ShouldSerializeBackingInnerExtent
@@ -839,7 +838,7 @@ namespace Infragistics.Win.DataVisualization
         /// <seealso cref="BackingInnerExtent"/>
         protected bool ShouldSerializeBackingInnerExtent()
         {
-            return !this.BackingInnerExtent.Equals(0.12);
+            return !this.BackingInnerExtent.Equals(XamRadialGauge.BackingInnerExtentDefaultValue);
         }
         #endregion //ShouldSerializeBackingInnerExtent
         #endregion //BackingInnerExtent
@@ -858,8 +857,7 @@ namespace Infragistics.Win.DataVisualization
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void ResetBackingOuterExtent()
         {
-            // Must match the literal in ShouldSerializeBackingOuterExtent.
-            this.BackingOuterExtent = 0.82;
+            this.BackingOuterExtent = XamRadialGauge.BackingOuterExtentDefaultValue;
         }
         #endregion //ResetBackingOuterExtent
         #region ShouldSerializeBackingOuterExtent
@@ -868,7 +866,7 @@ namespace Infragistics.Win.DataVisualization
         /// <seealso cref="BackingOuterExtent"/>
         protected bool ShouldSerializeBackingOuterExtent()
         {
-            return !this.BackingOuterExtent.Equals(0.82);
+            return !this.BackingOuterExtent.Equals(XamRadialGauge.BackingOuterExtentDefaultValue);
         }
         #endregion //ShouldSerializeBackingOuterExtent
         #endregion //BackingOuterExtent
@@ -1834,8 +1832,7 @@ namespace Infragistics.Win.DataVisualization
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void ResetLabelExtent()
         {
-            // Must match the literal in ShouldSerializeLabelExtent.
-            this.LabelExtent = 0.65;
+            this.LabelExtent = XamRadialGauge.LabelExtentDefaultValue;
         }
         #endregion //ResetLabelExtent
         #region ShouldSerializeLabelExtent
@@ -1844,7 +1841,7 @@ namespace Infragistics.Win.DataVisualization
         /// <seealso cref="LabelExtent"/>
         protected bool ShouldSerializeLabelExtent()
         {
-            return !this.LabelExtent.Equals(0.65);
+            return !this.LabelExtent.Equals(XamRadialGauge.LabelExtentDefaultValue);
         }
         #endregion //ShouldSerializeLabelExtent
         #endregion //LabelExtent
@@ -1952,8 +1949,7 @@ namespace Infragistics.Win.DataVisualization
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void ResetMaximumValue()
         {
-            // Must match the literal in ShouldSerializeMaximumValue.
-            this.MaximumValue = 100.0;
+            this.MaximumValue = XamRadialGauge.MaximumValueDefaultValue;
         }
         #endregion //ResetMaximumValue
         #region ShouldSerializeMaximumValue
@@ -1962,7 +1958,7 @@ namespace Infragistics.Win.DataVisualization
         /// <seealso cref="MaximumValue"/>
         protected bool ShouldSerializeMaximumValue()
         {
-            return !this.MaximumValue.Equals(100.0);
+            return !this.MaximumValue.Equals(XamRadialGauge.MaximumValueDefaultValue);
         }
         #endregion //ShouldSerializeMaximumValue
         #endregion //MaximumValue
@@ -2116,8 +2112,7 @@ namespace Infragistics.Win.DataVisualization
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void ResetMinorTickStartExtent()
         {
-            // Must match the literal in ShouldSerializeMinorTickStartExtent.
-            this.MinorTickStartExtent = 0.54;
+            this.MinorTickStartExtent = XamRadialGauge.MinorTickStartExtentDefaultValue;
         }
         #endregion //ResetMinorTickStartExtent
         #region ShouldSerializeMinorTickStartExtent
@@ -2126,7 +2121,7 @@ namespace Infragistics.Win.DataVisualization
         /// <seealso cref="MinorTickStartExtent"/>
         protected bool ShouldSerializeMinorTickStartExtent()
         {
-            return !this.MinorTickStartExtent.Equals(0.54);
+            return !this.MinorTickStartExtent.Equals(XamRadialGauge.MinorTickStartExtentDefaultValue);
         }
         #endregion //ShouldSerializeMinorTickStartExtent
         #endregion //MinorTickStartExtent
@@ -3004,8 +2999,7 @@ namespace Infragistics.Win.DataVisualization
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void ResetScaleOversweep()
         {
-            // Must match the literal in ShouldSerializeScaleOversweep.
-            this.ScaleOversweep = 2.8d;
+            this.ScaleOversweep = XamRadialGauge.ScaleOversweepDefaultValue;
         }
         #endregion //ResetScaleOversweep
         #region ShouldSerializeScaleOversweep
@@ -3014,7 +3008,7 @@ namespace Infragistics.Win.DataVisualization
         /// <seealso cref="ScaleOversweep"/>
         protected bool ShouldSerializeScaleOversweep()
         {
-            return !this.ScaleOversweep.Equals(2.8d);
+            return !this.ScaleOversweep.Equals(XamRadialGauge.ScaleOversweepDefaultValue);
         }
         #endregion //ShouldSerializeScaleOversweep
         #endregion //ScaleOversweep
