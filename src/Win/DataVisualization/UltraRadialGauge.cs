@@ -4095,7 +4095,7 @@ namespace Infragistics.Win.DataVisualization
         /// <returns>The point</returns>
         public Point GetPointForValue(double value, double extent)
         {
-            // Converted from System.Drawing.Point to the portable point and back.
+            // The implementation's portable point is converted to a System.Drawing.Point.
             return DVAPIConverters.ConvertPoint(this.Implementation.GetPointForValue(value, extent));
         }
         #endregion //GetPointForValue
