@@ -6,10 +6,6 @@ using Infragistics.Portable.Components.Input;
 using Infragistics.Portable.Components.Layouts;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Framework;
-using i = Infragistics;
-using ic = Infragistics.Controls;
-using igWidgetModels = Infragistics.Controls.Primitives;
-using vs = Infragistics.Controls.Primitives;
 using Infragistics.Controls.Gauges;
 using Infragistics.Portable.Data.Sorting;
 using Infragistics.Portable.Framework.Annotations;
@@ -20,7 +16,7 @@ using FontInfo = Infragistics.Portable.FontInfo;
 using ColorInfo = Infragistics.Portable.Graphics.ColorInfo;
 namespace Infragistics.Controls.Gauges
 {
-	internal partial class XamRadialGauge : i.Portable.Components.UI.Control, IWidgetInternalObject
+	internal partial class XamRadialGauge : Control, IWidgetInternalObject
 	{
 		// TitleDisplaysValue
 		/// <summary>
@@ -509,7 +505,7 @@ namespace Infragistics.Controls.Gauges
 		/// </summary>
 		[WFWidgetCategory("Appearance")]
 		[WidgetFontProperty("HighlightLabel", "highlightLabel text", "Verdana", 24, false, false)]
-		public i.Portable.FontInfo HighlightLabelTextStyle
+		public FontInfo HighlightLabelTextStyle
 		{
 			// Unlike the other settings here, the three text styles live in plain fields rather
 			// than the GetValue and SetValue store, so change notification depends entirely on the
@@ -539,7 +535,7 @@ namespace Infragistics.Controls.Gauges
 		/// </summary>
 		[WFWidgetCategory("Appearance")]
 		[WidgetFontProperty("Subtitle", "subtitle text", "Verdana", 24, false, false)]
-		public i.Portable.FontInfo SubtitleTextStyle
+		public FontInfo SubtitleTextStyle
 		{
 			// The value is kept in a plain field, so only the setter below raises a change
 			// notification for it.
@@ -566,7 +562,7 @@ namespace Infragistics.Controls.Gauges
 		/// </summary>
 		[WFWidgetCategory("Appearance")]
 		[WidgetFontProperty("Title", "title text", "Verdana", 24, false, false)]
-		public i.Portable.FontInfo TitleTextStyle
+		public FontInfo TitleTextStyle
 		{
 			// The value is kept in a plain field, so only the setter below raises a change
 			// notification for it.
