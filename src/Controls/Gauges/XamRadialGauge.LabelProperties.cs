@@ -1,17 +1,11 @@
 using System;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Components;
-using Infragistics.Portable.Components.Events;
-using Infragistics.Portable.Components.Input;
-using Infragistics.Portable.Components.Layouts;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Framework;
 using Infragistics.Controls.Gauges;
-using Infragistics.Portable.Data.Sorting;
-using Infragistics.Portable.Framework.Annotations;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Translation;
 using FontInfo = Infragistics.Portable.FontInfo;
 using ColorInfo = Infragistics.Portable.Graphics.ColorInfo;
 namespace Infragistics.Controls.Gauges
