@@ -301,8 +301,7 @@ namespace Infragistics.Controls.Gauges
             }
 
             _context.SetFontInfo(font);
-            double textWidth = _context.MeasureTextBlockWidth(tb);
-            return textWidth;
+            return _context.MeasureTextBlockWidth(tb);
         }
 
         /// <summary>
@@ -663,8 +662,7 @@ namespace Infragistics.Controls.Gauges
 
             if (_container != null)
             {
-                var executionContext = new Portable.WFExecutionContext(_container);
-                Portable.GlobalAnimationState.Instance.SetExecutionContext(executionContext);
+                Portable.GlobalAnimationState.Instance.SetExecutionContext(new Portable.WFExecutionContext(_container));
             }
             OnContainerResized();
             StyleUpdated();
@@ -960,14 +958,12 @@ namespace Infragistics.Controls.Gauges
             // Reads the main needle's angle from the first child of its transform group, which
             // must be a rotation. The highlight needle is checked first and reports NaN when it
             // has no transform group.
-            double angle = ((this._needlePath.RenderTransform as Portable.Graphics.Media.TransformGroup).Children[0] as Portable.Graphics.Media.RotateTransform).Angle;
-            gauge.Needle.Angle = angle;
+            gauge.Needle.Angle = ((this._needlePath.RenderTransform as Portable.Graphics.Media.TransformGroup).Children[0] as Portable.Graphics.Media.RotateTransform).Angle;
             gauge.HighlightNeedlePath = new Portable.VisualData.PathVisualData("HighlightNeedle", this._highlightNeedlePath);
 
             if (this._highlightNeedlePath != null && this._highlightNeedlePath.RenderTransform is Portable.Graphics.Media.TransformGroup)
             {
-                double angle2 = ((this._highlightNeedlePath.RenderTransform as Portable.Graphics.Media.TransformGroup).Children[0] as Portable.Graphics.Media.RotateTransform).Angle;
-                gauge.HighlightNeedle.Angle = angle2;
+                gauge.HighlightNeedle.Angle = ((this._highlightNeedlePath.RenderTransform as Portable.Graphics.Media.TransformGroup).Children[0] as Portable.Graphics.Media.RotateTransform).Angle;
             }
             else
                 gauge.HighlightNeedle.Angle = double.NaN;
@@ -1044,8 +1040,7 @@ namespace Infragistics.Controls.Gauges
                 if (path.Visibility == Portable.Components.UI.Visibility.Visible)
                 {
                     Portable.Gauges.VisualData.ScaleTickmarkVisualData tm = new Portable.Gauges.VisualData.ScaleTickmarkVisualData();
-                    var pathvisual = new Portable.VisualData.PathVisualData("tickmarks", path);
-                    tm.TickPath = pathvisual;
+                    tm.TickPath = new Portable.VisualData.PathVisualData("tickmarks", path);
 
                     gauge.ScaleTickmarks.Add(tm);
                 }
@@ -1055,8 +1050,7 @@ namespace Infragistics.Controls.Gauges
                 if (path.Visibility == Portable.Components.UI.Visibility.Visible)
                 {
                     Portable.Gauges.VisualData.RangeVisualData rv = new Portable.Gauges.VisualData.RangeVisualData();
-                    var pathvisual = new Portable.VisualData.PathVisualData("range", path);
-                    rv.RangePath = pathvisual;
+                    rv.RangePath = new Portable.VisualData.PathVisualData("range", path);
 
                     gauge.Ranges.Add(rv);
                 }
