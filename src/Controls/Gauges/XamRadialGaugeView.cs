@@ -545,9 +545,7 @@ namespace Infragistics.Controls.Gauges
                 Fill = MINORTICK_FILL_COLOR_STRING
             };
 
-            // 12 is given in device-independent units and converted to pixels for the current
-            // display.
-            Gauge.BackingStrokeThickness = Portable.DeviceUtils.ToPixelUnits(12d);
+            Gauge.BackingStrokeThickness = XamRadialGauge.BackingStrokeThicknessDefaultValue;
             Gauge.Font = "FontFamily;Verdana;FontSize;" + Portable.Controls.FontDefaults.GaugesFontSize;
 
             Gauge.FontBrush = new Portable.Graphics.Media.Brush
