@@ -152,8 +152,8 @@ namespace Infragistics.Controls.Gauges
 		}
 
 		/// <summary>
-		/// This formatter is separate from the SubtitleFormat string, and nothing shown here keeps
-		/// the two in step.
+		/// Built from SubtitleFormat and SubtitleFormatSpecifiers whenever either changes; null
+		/// while SubtitleFormat is null.
 		/// </summary>
 		internal BindingFormatter SubtitleFormatter { get; set; }
 
@@ -226,8 +226,8 @@ namespace Infragistics.Controls.Gauges
 		}
 
 		/// <summary>
-		/// This formatter is separate from the TitleFormat string, and nothing shown here keeps the
-		/// two in step.
+		/// Built from TitleFormat and TitleFormatSpecifiers whenever either changes; null while
+		/// TitleFormat is null.
 		/// </summary>
 		internal BindingFormatter TitleFormatter { get; set; }
 
@@ -455,8 +455,8 @@ namespace Infragistics.Controls.Gauges
 		}
 
 		/// <summary>
-		/// This formatter is separate from the HighlightLabelFormat string, and nothing shown here
-		/// keeps the two in step.
+		/// Built from HighlightLabelFormat and HighlightLabelFormatSpecifiers whenever either
+		/// changes; null while HighlightLabelFormat is null.
 		/// </summary>
 		internal BindingFormatter HighlightLabelFormatter { get; set; }
 
