@@ -184,7 +184,7 @@ namespace Infragistics.Controls.Gauges
 
         #region NeedleStartWidthRatio
         /// <summary>
-        /// Identifies the NeedleStartWidth dependency property.
+        /// Identifies the NeedleStartWidthRatio dependency property.
         /// </summary>
         public static readonly DependencyProperty NeedleStartWidthRatioProperty = DependencyProperty.Register("NeedleStartWidthRatio", typeof(double), typeof(XamRadialGauge), new PropertyMetadata(double.NaN, (o, e) => ((XamRadialGauge)o).OnPropertyChanged("NeedleStartWidthRatio", e.OldValue, e.NewValue)));
         #endregion //NeedleStartWidthRatio
