@@ -2,7 +2,6 @@ using System;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
-using Infragistics.Portable.Framework;
 using Infragistics.Controls.Gauges;
 using Infragistics.Portable.Graphics;
 using Infragistics.Portable.Graphics.Media;
