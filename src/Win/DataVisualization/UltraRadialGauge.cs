@@ -352,7 +352,7 @@ namespace Infragistics.Win.DataVisualization
                         case EasingFunctionType.CustomEase:
                             // With no custom function set this leaves the implementation's easing
                             // null, the same as None.
-                            this.SetCustomEasingFuction();
+                            this.SetCustomEasingFunction();
                             break;
                         default:
                             this.Implementation.TransitionEasingFunction = EasingFunctionManager.ProvideEasingFunction(this.transitionEasingFunctionType);
@@ -420,7 +420,7 @@ namespace Infragistics.Win.DataVisualization
                     // Only pushed while the type is CustomEase; otherwise stored until the type is
                     // switched, so the two properties may be set in either order.
                     if (this.transitionEasingFunctionType == EasingFunctionType.CustomEase)
-                        this.SetCustomEasingFuction();
+                        this.SetCustomEasingFunction();
                 }
             }
         }
@@ -531,7 +531,7 @@ namespace Infragistics.Win.DataVisualization
         /// Wraps the Func in the implementation's own delegate type; a null function leaves the
         /// implementation without easing.
         /// </summary>
-        private void SetCustomEasingFuction()
+        private void SetCustomEasingFunction()
         {
             // Reads the property, so the function in effect at call time is the one captured.
             if (this.CustomEasingFunction != null)
