@@ -22,7 +22,7 @@ namespace Infragistics.Win.DataVisualization
     /// <para class="body">UltraRadialGauge is a circular gauge consisting of many elements: A radial scale with its ticks and labels, color ranges, a pivot point and a needle. The needle moves across the scale's extent to show a certain value.</para>
     /// </remarks>
     [ToolboxBitmap(typeof(UltraRadialGauge), "ToolboxBitmaps.CLR4.UltraRadialGauge.png")]
-    [Designer("Infragistics.Win.DataVisualization.Design.DVBaseControlDesigner, Fensarix.Win.v25.1.Design, Version=25.1.20251.26, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.ComponentModel.Design.IDesigner))]
+    [Designer("Infragistics.Win.DataVisualization.Design.DVBaseControlDesigner, Fensarix.Win.v25.1.Design, Version=" + Infragistics.Shared.AssemblyVersion.Current + ", Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.ComponentModel.Design.IDesigner))]
 
     [DefaultProperty("Ranges")]
 
@@ -1452,7 +1452,7 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>
         /// Gets or sets a value that specifies a collection of <see cref="FormatSpecifier"/> objects.
         /// </summary>
-        [Editor("Infragistics.Win.DataVisualization.FormatSpecifiersCollectionEditor, Fensarix.Win.v25.1.Design, Version=25.1.20251.26, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor("Infragistics.Win.DataVisualization.FormatSpecifiersCollectionEditor, Fensarix.Win.v25.1.Design, Version=" + Infragistics.Shared.AssemblyVersion.Current + ", Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
         [LocalizedDescription("LD_UltraRadialGauge_P_HighlightLabelFormatSpecifiers")]
         [Infragistics.Portable.Runtime.JsonAPITreatAsCollectionAttribute("FormatSpecifier")]
         public object[] HighlightLabelFormatSpecifiers { get { return this.Implementation.HighlightLabelFormatSpecifiers; } set { this.Implementation.HighlightLabelFormatSpecifiers = value; } }
@@ -1878,7 +1878,7 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>
         /// Gets or sets a value that specifies a collection of <see cref="FormatSpecifier"/> objects.
         /// </summary>
-        [Editor("Infragistics.Win.DataVisualization.FormatSpecifiersCollectionEditor, Fensarix.Win.v25.1.Design, Version=25.1.20251.26, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor("Infragistics.Win.DataVisualization.FormatSpecifiersCollectionEditor, Fensarix.Win.v25.1.Design, Version=" + Infragistics.Shared.AssemblyVersion.Current + ", Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
         [LocalizedDescription("LD_UltraRadialGauge_P_LabelFormatSpecifiers")]
         [Infragistics.Portable.Runtime.JsonAPITreatAsCollectionAttribute("FormatSpecifier")]
         public object[] LabelFormatSpecifiers { get { return this.Implementation.LabelFormatSpecifiers; } set { this.Implementation.LabelFormatSpecifiers = value; } }
@@ -3361,7 +3361,7 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>
         /// Gets or sets a value that specifies a collection of <see cref="FormatSpecifier"/> objects.
         /// </summary>
-        [Editor("Infragistics.Win.DataVisualization.FormatSpecifiersCollectionEditor, Fensarix.Win.v25.1.Design, Version=25.1.20251.26, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor("Infragistics.Win.DataVisualization.FormatSpecifiersCollectionEditor, Fensarix.Win.v25.1.Design, Version=" + Infragistics.Shared.AssemblyVersion.Current + ", Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
         [LocalizedDescription("LD_UltraRadialGauge_P_SubtitleFormatSpecifiers")]
         [Infragistics.Portable.Runtime.JsonAPITreatAsCollectionAttribute("FormatSpecifier")]
         public object[] SubtitleFormatSpecifiers { get { return this.Implementation.SubtitleFormatSpecifiers; } set { this.Implementation.SubtitleFormatSpecifiers = value; } }
@@ -3839,7 +3839,7 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>
         /// Gets or sets a value that specifies a collection of <see cref="FormatSpecifier"/> objects.
         /// </summary>
-        [Editor("Infragistics.Win.DataVisualization.FormatSpecifiersCollectionEditor, Fensarix.Win.v25.1.Design, Version=25.1.20251.26, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor("Infragistics.Win.DataVisualization.FormatSpecifiersCollectionEditor, Fensarix.Win.v25.1.Design, Version=" + Infragistics.Shared.AssemblyVersion.Current + ", Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
         [LocalizedDescription("LD_UltraRadialGauge_P_TitleFormatSpecifiers")]
         [Infragistics.Portable.Runtime.JsonAPITreatAsCollectionAttribute("FormatSpecifier")]
         public object[] TitleFormatSpecifiers { get { return this.Implementation.TitleFormatSpecifiers; } set { this.Implementation.TitleFormatSpecifiers = value; } }
