@@ -1659,7 +1659,7 @@ namespace Infragistics.Controls.Gauges
         /// Tracks which needle, if any, the pointer is dragging. OnMouseDown sets it, OnMouseMove
         /// forwards points to DragNeedle while it is not None, and OnMouseUp resets it.
         /// </summary>
-        NeedleBeingDragged _isDragging = NeedleBeingDragged.None;
+        NeedleBeingDragged _draggedNeedle = NeedleBeingDragged.None;
 
         /// <summary>
         /// Gets or sets a value indicating whether to drag the highlight needle inside the linear gauge.
@@ -4031,7 +4031,7 @@ namespace Infragistics.Controls.Gauges
 
             // Writes only on a real change, so repeated moves over the same spot raise no extra
             // change events.
-            if (this._isDragging == NeedleBeingDragged.HighlightNeedle)
+            if (this._draggedNeedle == NeedleBeingDragged.HighlightNeedle)
             {
                 if (actualValue != this.HighlightValue)
                     this.HighlightValue = actualValue;
@@ -4170,7 +4170,7 @@ namespace Infragistics.Controls.Gauges
         internal virtual void OnMouseMove(Point point, bool isFinger)
         {
             // Only an active drag is handled here; tooltips are driven by OnMouseOver.
-            if (_isDragging != NeedleBeingDragged.None)
+            if (_draggedNeedle != NeedleBeingDragged.None)
             {
                 DragNeedle(point, isFinger);
                 return;
@@ -4188,19 +4188,19 @@ namespace Infragistics.Controls.Gauges
             // The main needle is tested first, and the highlight needle only if no drag has
             // started, so the main needle wins where they overlap. A press that hits neither
             // leaves the state at None.
-            if (IsNeedleDraggingEnabled && _isDragging == NeedleBeingDragged.None)
+            if (IsNeedleDraggingEnabled && _draggedNeedle == NeedleBeingDragged.None)
             {
                 if (NeedleContainsPoint(point, isFinger))
                 {
-                    _isDragging = NeedleBeingDragged.Needle;
+                    _draggedNeedle = NeedleBeingDragged.Needle;
                 }
             }
 
-            if (IsHighlightNeedleDraggingEnabled && _isDragging == NeedleBeingDragged.None)
+            if (IsHighlightNeedleDraggingEnabled && _draggedNeedle == NeedleBeingDragged.None)
             {
                 if (HighlightNeedleContainsPoint(point, isFinger))
                 {
-                    _isDragging = NeedleBeingDragged.HighlightNeedle;
+                    _draggedNeedle = NeedleBeingDragged.HighlightNeedle;
                 }
             }
         }
@@ -4208,7 +4208,7 @@ namespace Infragistics.Controls.Gauges
         internal bool IsDragging
         {
             // True from a successful OnMouseDown hit until the next OnMouseUp.
-            get { return _isDragging != NeedleBeingDragged.None; }
+            get { return _draggedNeedle != NeedleBeingDragged.None; }
         }
         
 
@@ -4222,9 +4222,9 @@ namespace Infragistics.Controls.Gauges
         {
             // Ends any drag wherever the pointer is released; the value set by the last move
             // stays.
-            if (_isDragging != NeedleBeingDragged.None)
+            if (_draggedNeedle != NeedleBeingDragged.None)
             {
-                _isDragging = NeedleBeingDragged.None;
+                _draggedNeedle = NeedleBeingDragged.None;
             }
         }
         #endregion

@@ -508,7 +508,7 @@ namespace Infragistics.Controls.Gauges
         protected void DragNeedle(Point point, bool isFinger)
         {
             double value = this.GetValueForPoint(point);
-            bool isHighlight = this.IsDragging == NeedleBeingDragged.HighlightNeedle;
+            bool isHighlight = this.DraggedNeedle == NeedleBeingDragged.HighlightNeedle;
 
             // When constrained, a point dropped into the gap outside the sweep snaps to the nearer
             // end of the scale instead of wrapping around to the far side.
@@ -582,7 +582,7 @@ namespace Infragistics.Controls.Gauges
         [DontObfuscate]
         internal virtual void OnMouseMove(Point point, bool isFinger)
         {
-            if (this.IsDragging != NeedleBeingDragged.None)
+            if (this.DraggedNeedle != NeedleBeingDragged.None)
             {
                 this.DragNeedle(point, isFinger);
             }
@@ -598,13 +598,13 @@ namespace Infragistics.Controls.Gauges
         {
             // The main needle is tested first. The highlight needle can only claim the drag if the
             // main needle did not, so where they overlap the main needle wins.
-            if (this.IsNeedleDraggingEnabled && this.NeedleContainsPoint(point, isFinger) && this.IsDragging == NeedleBeingDragged.None)
+            if (this.IsNeedleDraggingEnabled && this.NeedleContainsPoint(point, isFinger) && this.DraggedNeedle == NeedleBeingDragged.None)
             {
-                this.IsDragging = NeedleBeingDragged.Needle;
+                this.DraggedNeedle = NeedleBeingDragged.Needle;
             }
-            if (this.IsHighlightNeedleDraggingEnabled && this.HighlightNeedleContainsPoint(point, isFinger) && this.IsDragging == NeedleBeingDragged.None)
+            if (this.IsHighlightNeedleDraggingEnabled && this.HighlightNeedleContainsPoint(point, isFinger) && this.DraggedNeedle == NeedleBeingDragged.None)
             {
-                this.IsDragging = NeedleBeingDragged.HighlightNeedle;
+                this.DraggedNeedle = NeedleBeingDragged.HighlightNeedle;
             }
         }
 
@@ -616,9 +616,9 @@ namespace Infragistics.Controls.Gauges
         internal virtual void OnMouseUp(Point point)
         {
             // Releasing the pointer always ends any drag, wherever it is released.
-            if (this.IsDragging != NeedleBeingDragged.None)
+            if (this.DraggedNeedle != NeedleBeingDragged.None)
             {
-                this.IsDragging = NeedleBeingDragged.None;
+                this.DraggedNeedle = NeedleBeingDragged.None;
             }
         }
 

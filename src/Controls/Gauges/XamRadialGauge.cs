@@ -882,7 +882,7 @@ namespace Infragistics.Controls.Gauges
         /// Records which needle, if any, the user is currently dragging. Input handling reads this
         /// to decide whether pointer movement should update Value or HighlightValue.
         /// </summary>
-        internal NeedleBeingDragged IsDragging { get; set; }
+        internal NeedleBeingDragged DraggedNeedle { get; set; }
 
         #region IsNeedleDraggingEnabled
 

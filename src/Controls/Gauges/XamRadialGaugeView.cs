@@ -656,7 +656,7 @@ namespace Infragistics.Controls.Gauges
             // Claims a contact only when needle dragging is enabled and either a drag is already
             // in progress or the point lies on one of the two needles. All other input passes
             // through.
-            EventProxy.ShouldInteract = p => Gauge.IsNeedleDraggingEnabled && (Gauge.IsDragging != Portable.NeedleBeingDragged.None || Gauge.NeedleContainsPoint(p) || Gauge.HighlightNeedleContainsPoint(p));
+            EventProxy.ShouldInteract = p => Gauge.IsNeedleDraggingEnabled && (Gauge.DraggedNeedle != Portable.NeedleBeingDragged.None || Gauge.NeedleContainsPoint(p) || Gauge.HighlightNeedleContainsPoint(p));
 
             if (_container != null)
             {
